@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 namespace PelviRel {
-    public delegate void OrderEventsChanged(object sender);
-    public delegate void OrderPeriodsChanged(object sender);
     public partial class ControlEvents : ControlModule {
         /// <summary>
         /// Null means "- Dowolny -", that is, every employee of the selected group.

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
-using Excel = NativeExcel;
 
 namespace PelviRel
 {

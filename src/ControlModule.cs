@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Web;
-using NativeExcel;
 
 namespace PelviRel
 {
