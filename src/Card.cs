@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace PelviRel
 {
     /// <summary>
-    /// ID card row in the Cards table; the Base enum has eight entries while mFields has seven, and
-    /// SetData handles slots 0 to 6.
+    /// ID card row in the Cards table; the Base enum follows the seven mFields, and SetData
+    /// handles slots 0 to 6.
     /// </summary>
     public class Card : SqlBase
     {
@@ -16,9 +16,8 @@ namespace PelviRel
             Type = 2,
             Employee = 3,
             LastOrderDateTime = 4,
-            LastOrderEvent = 5,
-            UseCount = 6,
-            Assigned = 7
+            UseCount = 5,
+            Assigned = 6
         };
 
 
@@ -156,7 +155,7 @@ namespace PelviRel
 
         public static void CheckForTrial()
         {
-            if (!Select(mTable, new string[] { "LastDateTime", "Assigned" })) return;
+            if (!Select(mTable, new string[] { "LastOrderDateTime", "Assigned" })) return;
             while (SqlBase.Read())
             {
                 DateTime value = GetDateTime(1);

@@ -339,7 +339,7 @@ namespace PelviRel {
         private void EditEvent(object sender, EventArgs e) { 
             if (cDataViewEvents.mSelectedItem == null || !User.CanEditOrderEvents()) 
                 return;
-            Edit(cDataViewEvents.mSelectedItem);
+            Edit((DataViewRow)cDataViewEvents.mSelectedItem);
         }
         private void Edit(DataViewRow row) {
             ProductionEvent evt = (ProductionEvent)cDataViewEvents.mSelectedItem.mTag;
@@ -368,7 +368,7 @@ namespace PelviRel {
                         // mEvents.
                         if (PeriodChanged != null)
                             PeriodChanged(this);
-                        UpdatePeriodRow(cDataViewPeriods.mSelectedItem, form.mPeriod);
+                        UpdatePeriodRow((DataViewRow)cDataViewPeriods.mSelectedItem, form.mPeriod);
                     }
                 }
             }
@@ -497,8 +497,8 @@ namespace PelviRel {
                     evt.mMain.Erase();
                     if (EventChanged != null)
                         EventChanged(this);
-                    UpdateEventRow(cDataViewEvents.mSelectedItem, evt);
-                    cDataViewEvents.DrawRow(cDataViewEvents.mSelectedItem);
+                    UpdateEventRow((DataViewRow)cDataViewEvents.mSelectedItem, evt);
+                    cDataViewEvents.DrawRow((DataViewRow)cDataViewEvents.mSelectedItem);
             }
         }
         private void menuItemRemoveEvent_Click(object sender, EventArgs e) {
@@ -509,12 +509,12 @@ namespace PelviRel {
                     // returns false the event stays, marked removed, and its row is redrawn grey.
                     if (evt.Remove()) {
                         mEvents.Remove(evt);
-                        cDataViewEvents.RemoveRow(cDataViewEvents.mSelectedItem);
+                        cDataViewEvents.RemoveRow((DataViewRow)cDataViewEvents.mSelectedItem);
                         cDataViewEvents.ClearSelections();
                         cDataViewEvents.UpdateData();
                     } else {
-                        UpdateEventRow(cDataViewEvents.mSelectedItem, evt);
-                        cDataViewEvents.DrawRow(cDataViewEvents.mSelectedItem);
+                        UpdateEventRow((DataViewRow)cDataViewEvents.mSelectedItem, evt);
+                        cDataViewEvents.DrawRow((DataViewRow)cDataViewEvents.mSelectedItem);
                     }
                     // Periods are rebuilt after either outcome, since both change the pairing.
                     if (EventChanged != null)
@@ -581,7 +581,7 @@ namespace PelviRel {
                     if (period.IsEnd() && period.mEnd.Remove() && mEvents != null)
                         mEvents.Remove(period.mEnd);
                     mPeriods.Remove(period);
-                    cDataViewPeriods.RemoveRow(cDataViewPeriods.mSelectedItem);
+                    cDataViewPeriods.RemoveRow((DataViewRow)cDataViewPeriods.mSelectedItem);
                     cDataViewPeriods.ClearSelections();
                     cDataViewPeriods.UpdateData();
                     // Rebuilds the events table so removed begin or end events disappear there as

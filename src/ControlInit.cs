@@ -490,6 +490,7 @@ namespace PelviRel
             this.labelTrialInfo.TabIndex = 3;
             this.labelTrialInfo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.labelTrialInfo.Visible = false;
+            this.labelTrialInfo.DoubleClick += new System.EventHandler(this.labelTrialInfo_DoubleClick);
             // 
             // ControlInit
             // 

@@ -162,8 +162,8 @@ namespace PelviRel
 				FormMaterial form = new FormMaterial((Material)cDataView.mSelection[0].mTag);
 				if (form.ShowDialog(this) == DialogResult.OK)
 				{
-					UpdateRow(cDataView.mSelection[0], form.mMaterial);
-					cDataView.DrawRow(cDataView.mSelection[0]);
+					UpdateRow((DataViewRow)cDataView.mSelection[0], form.mMaterial);
+					cDataView.DrawRow((DataViewRow)cDataView.mSelection[0]);
 				}
 			}
 		}
@@ -460,6 +460,7 @@ namespace PelviRel
             this.menuItemPrintQuick});
 			this.contextMenuStrip.Name = "contextMenuStrip";
 			this.contextMenuStrip.Size = new System.Drawing.Size(252, 248);
+			this.contextMenuStrip.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip_Opening);
 			// 
 			// menuItemAdd
 			// 

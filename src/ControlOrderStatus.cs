@@ -542,6 +542,7 @@ namespace PelviRel
             this.checkBoxUpdate.Size = new System.Drawing.Size(15, 14);
             this.checkBoxUpdate.TabIndex = 32;
             this.checkBoxUpdate.UseVisualStyleBackColor = true;
+            this.checkBoxUpdate.CheckedChanged += new System.EventHandler(this.checkBoxUpdate_CheckedChanged);
             // 
             // buttonShow
             // 
@@ -605,6 +606,9 @@ namespace PelviRel
             this.labelUpdate.TabIndex = 33;
             this.labelUpdate.Text = "Aktualizuj";
             this.labelUpdate.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.labelUpdate.DoubleClick += new System.EventHandler(this.labelUpdate_DoubleClick);
+            this.labelUpdate.MouseEnter += new System.EventHandler(this.labelUpdate_MouseEnter);
+            this.labelUpdate.MouseLeave += new System.EventHandler(this.labelUpdate_MouseLeave);
             // 
             // cDataView
             // 
@@ -692,6 +696,7 @@ namespace PelviRel
             // timer
             // 
             this.timer.Interval = 300000;
+            this.timer.Tick += new System.EventHandler(this.timer_Tick);
             // 
             // menuItemEventPrintQuick
             // 

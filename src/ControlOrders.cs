@@ -336,7 +336,7 @@ namespace PelviRel
 			if (cDataView.mSelectedItem == null)
 				return;
 
-			Edit(cDataView.mSelectedItem);
+			Edit((DataViewRow)cDataView.mSelectedItem);
 		}
 
 		/// <summary>
@@ -413,6 +413,13 @@ namespace PelviRel
 
 		private void AddRow(ProductionPeriod period, int index)
 		{
+			DataViewRow row = new DataViewRow(period);
+			FillRow(row, period, index);
+			cDataView.AddRow(row);
+		}
+
+		private void FillRow(DataViewRow row, ProductionPeriod period, int index)
+		{
 			Order order = period.Order;
 
 			// The allowance is the order's rate times the hours worked. Example: mBHPI 0.5 over 2
@@ -422,8 +429,6 @@ namespace PelviRel
 			float bhp2 = order != null ? order.mBHPII * (float)period.Time.TotalHours : 0;
 
 			TimeSpan night = CountNight(period);
-
-			DataViewRow row = new DataViewRow(period);
 
 			// Periods that fail IsOk are greyed, except the date and employee cells. Their time
 			// and allowances still go into the totals.
@@ -448,8 +453,6 @@ namespace PelviRel
 			mTotalNight = mTotalNight.Add(night);
 			mTotalBPH1 += bhp1;
 			mTotalBPH2 += bhp2;
-
-			cDataView.AddRow(row);
 		}
 
 		private void AddRowSummary()
@@ -475,6 +478,17 @@ namespace PelviRel
 
 		private void UpdateRow(DataViewRow row)
 		{
+			// The edited period's cells are filled again as AddRow fills them, keeping the row's
+			// index, and its old time and allowances leave the totals before the new ones enter.
+			mTotalTime = mTotalTime.Subtract((TimeSpan)row.mCells[7].mTag);
+			mTotalNight = mTotalNight.Subtract((TimeSpan)row.mCells[8].mTag);
+			mTotalBPH1 -= (float)row.mCells[9].mTag;
+			mTotalBPH2 -= (float)row.mCells[10].mTag;
+			int index = (int)row.mCells[1].mTag;
+			row.mCells.Clear();
+			FillRow(row, (ProductionPeriod)row.mTag, index);
+			AddRowSummary();
+			cDataView.UpdateData();
 		}
 
 		private List<Employee> GetEmployees()
@@ -540,13 +554,6 @@ namespace PelviRel
 			if (saveFileDialog.ShowDialog() != DialogResult.OK)
 				return;
 
-			int index = 4;
-			if (mEmployee != null)
-				index--;
-
-			if (mOrder != null)
-				index--;
-
 			// Employee ids are kept once each, in the order they first appear in the rows.
 			List<int> employeeIds = new List<int>();
 			foreach (DataViewRow row in cDataView.mRows)
@@ -567,11 +574,13 @@ namespace PelviRel
 				foreach (DataViewRow row in cDataView.mRows)
 					if (((ProductionPeriod)row.mTag).EmployeeId == employeeId)
 					{
-						timeSpan += (TimeSpan)row.mCells[index + 2].mTag;
-						bhp1 += (float)row.mCells[index + 3].mTag;
-						nightTimeSpan += (TimeSpan)row.mCells[index + 4].mTag;
-						bhp2 += (float)row.mCells[index + 5].mTag;
-						bhp += (float)row.mCells[index + 6].mTag;
+						// Hidden columns keep their cells, so time, night, BHP I and BHP II are
+						// always cells 7 to 10; bhp is the sum of both allowances.
+						timeSpan += (TimeSpan)row.mCells[7].mTag;
+						nightTimeSpan += (TimeSpan)row.mCells[8].mTag;
+						bhp1 += (float)row.mCells[9].mTag;
+						bhp2 += (float)row.mCells[10].mTag;
+						bhp += (float)row.mCells[9].mTag + (float)row.mCells[10].mTag;
 					}
 
 				// One line per employee: number, hours, the allowance sums and night hours,
@@ -719,16 +728,16 @@ namespace PelviRel
 			switch (data)
 			{
 				case "#czas":
-					return cDataView.mRowSummary.mCells[6].mText;
-
-				case "#noce":
 					return cDataView.mRowSummary.mCells[7].mText;
 
-				case "#bhp1":
+				case "#noce":
 					return cDataView.mRowSummary.mCells[8].mText;
 
-				case "#bhp2":
+				case "#bhp1":
 					return cDataView.mRowSummary.mCells[9].mText;
+
+				case "#bhp2":
+					return cDataView.mRowSummary.mCells[10].mText;
 			}
 
 			return "";

@@ -357,6 +357,7 @@ namespace PelviRel
             this.menuItemPrintQuick});
 			this.contextMenuStrip.Name = "contextMenuStrip";
 			this.contextMenuStrip.Size = new System.Drawing.Size(252, 170);
+			this.contextMenuStrip.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip_Opening);
 			// 
 			// menuItemAdd
 			// 

@@ -403,6 +403,7 @@ namespace PelviRel
             this.toolStripModuleExportPdf.Name = "toolStripModuleExportPdf";
             this.toolStripModuleExportPdf.Size = new System.Drawing.Size(23, 20);
             this.toolStripModuleExportPdf.ToolTipText = "Eksport Pdf";
+            this.toolStripModuleExportPdf.Click += new System.EventHandler(this.toolStripModuleExportPdf_Click);
             // 
             // toolStripModuleExportXls
             // 
@@ -412,6 +413,7 @@ namespace PelviRel
             this.toolStripModuleExportXls.Name = "toolStripModuleExportXls";
             this.toolStripModuleExportXls.Size = new System.Drawing.Size(23, 20);
             this.toolStripModuleExportXls.ToolTipText = "Export Excel";
+            this.toolStripModuleExportXls.Click += new System.EventHandler(this.toolStripModuleExportXls_Click);
             // 
             // toolStripSeparatorPrint
             // 

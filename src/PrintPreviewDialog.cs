@@ -15,6 +15,8 @@ namespace PelviRel
 
             FieldInfo toolstrip_Field = type.GetField("toolStrip1", BindingFlags.Instance | BindingFlags.NonPublic);
             FieldInfo printbutton_Field = type.GetField("printToolStripButton", BindingFlags.Instance | BindingFlags.NonPublic);
+            // Mono's dialog has neither field: it keeps its own print button.
+            if (toolstrip_Field == null || printbutton_Field == null) return;
 
             ToolStrip toolStrip = (ToolStrip)toolstrip_Field.GetValue(this);
             ToolStripButton printButton = (ToolStripButton)printbutton_Field.GetValue(this);

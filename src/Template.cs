@@ -21,7 +21,7 @@ namespace PelviRel
 
         public ControlModule mModule;
         public string mFilename = "";
-        public static string mDirectory = @"Szablony\";
+        public static string mDirectory = "Szablony" + Path.DirectorySeparatorChar;
         //
         public PageOrientation mPageOrientation = PageOrientation.Vertical;
         /// <summary>
@@ -163,7 +163,7 @@ namespace PelviRel
                         break;
                     case "Margin":
                         // The order top, bottom, left, right must match the AddData call in Save.
-                        item.Get(out mMarginTop, out mMarginBottom, out mMarginLeft, out mMarginRight);
+                        item.Get(ref mMarginTop, ref mMarginBottom, ref mMarginLeft, ref mMarginRight);
                         break;
                     case "Top":
                         LoadTop((DataStreamGroup)item);
@@ -186,7 +186,7 @@ namespace PelviRel
                 switch (item.mName)
                 {
                     case "Height":
-                        item.Get(out mTopHeight);
+                        item.Get(ref mTopHeight);
                         break;
                     case "Items":
                         LoadItems((DataStreamGroup)item, mTop);
@@ -200,7 +200,7 @@ namespace PelviRel
                 switch (item.mName)
                 {
                     case "Height":
-                        item.Get(out mMainHeight);
+                        item.Get(ref mMainHeight);
                         break;
                     case "Items":
                         LoadItems((DataStreamGroup)item, mMain);
@@ -214,7 +214,7 @@ namespace PelviRel
                 switch (item.mName)
                 {
                     case "Height":
-                        item.Get(out mBottomHeight);
+                        item.Get(ref mBottomHeight);
                         break;
                     case "Items":
                         LoadItems((DataStreamGroup)item, mBottom);
@@ -262,9 +262,9 @@ namespace PelviRel
             if (!Directory.Exists(Settings.mDataPath + mDirectory))
                 Directory.CreateDirectory(Settings.mDataPath + mDirectory);
 
-            // The second argument is the bare file name after the last backslash, for example
-            // "Szablony\X - A4.dat" gives "X - A4.dat".
-            stream.Save(Settings.mDataPath + mFilename, mFilename.Substring(mFilename.LastIndexOf('\\') + 1));
+            // The second argument is the bare file name after the last directory separator, for
+            // example "Szablony\X - A4.dat" gives "X - A4.dat".
+            stream.Save(Settings.mDataPath + mFilename, mFilename.Substring(mFilename.LastIndexOf(Path.DirectorySeparatorChar) + 1));
         }
 
         private void SaveTop(DataStream stream)
@@ -490,6 +490,7 @@ namespace PelviRel
 
         public void MakePdf()
         {
+            SetFontResolver();
             mPdfDocument = new PdfSharp.Pdf.PdfDocument();
             // Replaces any document from an earlier PrepareOnePdf, so MakePdf cannot be mixed into
             // a combined export.
@@ -517,8 +518,19 @@ namespace PelviRel
             mPdfDocument.Save(Export.mFilename);
         }
 
+        /// <summary>
+        /// PDFsharp finds no fonts by itself outside Windows; its failsafe resolver is set once,
+        /// before the first PDF.
+        /// </summary>
+        private static void SetFontResolver()
+        {
+            if (PdfSharp.Fonts.GlobalFontSettings.FontResolver == null)
+                PdfSharp.Fonts.GlobalFontSettings.FontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
+        }
+
         public static void PrepareOnePdf()
         {
+            SetFontResolver();
             mPdfDocument = new PdfSharp.Pdf.PdfDocument();
             mPdfDocument.Info.Title = "Created with PDFsharp";
         }
@@ -593,7 +605,7 @@ namespace PelviRel
             PdfSharp.Drawing.XPdfFontOptions options = new PdfSharp.Drawing.XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode, PdfSharp.Pdf.PdfFontEmbedding.Automatic);
             // Font size is scaled by 100/72, about 1.389, turning points into hundredths of an
             // inch; 10 pt becomes about 13.9.
-            PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont(f.Name, f.Size * 1.389f, f.Bold ? PdfSharp.Drawing.XFontStyle.Bold : PdfSharp.Drawing.XFontStyle.Regular, options);
+            PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont(f.Name, f.Size * 1.389f, f.Bold ? PdfSharp.Drawing.XFontStyleEx.Bold : PdfSharp.Drawing.XFontStyleEx.Regular, options);
 
             PdfSharp.Drawing.Layout.XTextFormatter tf = new PdfSharp.Drawing.Layout.XTextFormatter(g);
 
@@ -619,7 +631,7 @@ namespace PelviRel
         public static void DrawPdfText(PdfSharp.Drawing.XGraphics g, Font f, string text, StringAlignment alligment, int x, int y, int width, int height)
         {
             PdfSharp.Drawing.XPdfFontOptions options = new PdfSharp.Drawing.XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode, PdfSharp.Pdf.PdfFontEmbedding.Automatic);
-            PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont(f.Name, f.Size * 1.389f, f.Bold ? PdfSharp.Drawing.XFontStyle.Bold : PdfSharp.Drawing.XFontStyle.Regular, options);
+            PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont(f.Name, f.Size * 1.389f, f.Bold ? PdfSharp.Drawing.XFontStyleEx.Bold : PdfSharp.Drawing.XFontStyleEx.Regular, options);
 
             PdfSharp.Drawing.Layout.XTextFormatter tf = new PdfSharp.Drawing.Layout.XTextFormatter(g);
 
@@ -791,7 +803,7 @@ namespace PelviRel
 
             FormTemplateNew form = new FormTemplateNew(parent);
 
-            if (form.ShowDialog() == DialogResult.OK) new FormTemplate(form.mTemplate).ShowDialog();
+            if (form.ShowDialog() == DialogResult.OK) new FormTemplate(form.mTemplate, true).ShowDialog();
 
             FillMenu((ControlModule)parent.Tag, parent, true);
         }
@@ -850,9 +862,7 @@ namespace PelviRel
 
             if (MessageBox.Show("Czy na pewno chcesz usunąć szablon o nazwie \"" + menuItem.OwnerItem.Text + "\"?", "Szablon", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                // The path is relative to the current working directory, not to
-                // Settings.mDataPath.
-                File.Delete(Template.mDirectory + menuItem.OwnerItem.Tag.ToString());
+                File.Delete(Settings.mDataPath + Template.mDirectory + menuItem.OwnerItem.Tag.ToString());
 
                 ControlModule module = (ControlModule)menuItemTemplate.Tag;
                 // Clears the active name when the removed template was the active one, so the

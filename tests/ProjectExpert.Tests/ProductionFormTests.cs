@@ -1,0 +1,128 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PelviRel.Tests
+{
+    /// <summary>
+    /// The production dialog (FormProduction with ControlProduction and ControlProductionAction)
+    /// and the material entry dialog (FormMaterialEvent), driven as their callers open them,
+    /// shown without a modal loop.
+    /// </summary>
+    [Collection("Db")]
+    public class ProductionFormTests
+    {
+        [Fact]
+        public void ProductionWithRouteCardSavedThroughFormReadsBack()
+        {
+            Db.Open();
+            Company company = new Company();
+            company.mName = "Firma A";
+            company.Insert();
+
+            // "Dodaj" on "Kontrola zleceń": a new production with one route card.
+            using (FormProduction form = new FormProduction(new Production()))
+            {
+                form.Show();
+                ControlProduction control = form.cProduction;
+                control.textBoxName.Text = "Zlecenie 1";
+                control.comboBoxStatus.SelectedIndex = 1;
+                control.comboBoxCompany.SelectedIndex = Company.mList.IndexOf(company) + 1;
+                control.textBoxData1.Text = "Info 1";
+                control.cAction.textBoxName.Text = "Przewodnik A";
+                control.cAction.buttonAdd.PerformClick();
+                form.buttonOk.PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            Db.Reload();
+            Production production = Assert.Single(Production.mList);
+            Assert.Equal("Zlecenie 1", production.mName);
+            Assert.Equal(1, production.mStatus);
+            Assert.Equal("Firma A", production.CompanyName);
+            Assert.Equal("Info 1", production.mData1);
+            PelviRel.Action first = Assert.Single(production.mActions);
+            Assert.Equal("Przewodnik A", first.mName);
+
+            // "Edytuj": the same production and route card are updated, a second card is added.
+            using (FormProduction form = new FormProduction(production))
+            {
+                form.Show();
+                ControlProductionAction actions = form.cProduction.cAction;
+                actions.cDataView.mSelectedItem = actions.cDataView.mRows[0];
+                actions.textBoxName.Text = "Przewodnik B";
+                actions.buttonChange.PerformClick();
+                actions.textBoxName.Text = "Przewodnik C";
+                actions.buttonAdd.PerformClick();
+                form.buttonOk.PerformClick();
+            }
+
+            Db.Reload();
+            production = Assert.Single(Production.mList);
+            Assert.Equal(new[] { "Przewodnik B", "Przewodnik C" }, production.mActions.Select(a => a.mName).OrderBy(n => n).ToArray());
+            Assert.Equal(first.mId, production.mActions.Single(a => a.mName == "Przewodnik B").mId);
+        }
+
+        [Fact]
+        public void MaterialEntrySavedThroughFormReadsBack()
+        {
+            Db.Open();
+            Group group = new Group("Produkcja");
+            group.Insert();
+            Employee employee = new Employee();
+            employee.SetFullName("Nowak Jan");
+            employee.SetGroup(group);
+            employee.Insert();
+            Material material = new Material();
+            material.mName = "Blacha";
+            material.Insert();
+            Production production = new Production();
+            production.mName = "Zlecenie 1";
+            production.Insert();
+            DateTime date = new DateTime(2024, 3, 4, 10, 30, 0);
+
+            // "Dodaj" of ControlProductionMaterial: a new entry, status Added, is inserted.
+            MaterialEventSet added = new MaterialEventSet();
+            added.mMain = new MaterialEvent();
+            added.mMain.mDateTime = date;
+            added.mMain.mStatus = MaterialEvent.Status.Added;
+            using (FormMaterialEvent form = new FormMaterialEvent(added, null, Employee.mList, production))
+            {
+                form.Show();
+                form.comboBoxMaterial.SelectedIndex = Material.mList.IndexOf(material);
+                form.numericUpDownCount.Value = 5;
+                form.buttonOk.PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Same(added, form.mEvent);
+            }
+
+            // "Edytuj" of a recorded entry (as the terminals write it): changed in place, saved
+            // as a correction.
+            MaterialEventSet recorded = new MaterialEventSet();
+            recorded.mMain = new MaterialEvent();
+            recorded.mMain.mEmployeeId = employee.mId;
+            recorded.mMain.mDateTime = date.AddHours(1);
+            recorded.mMain.mProduction = production;
+            recorded.mMain.mMaterial = material;
+            recorded.mMain.mCount = 1;
+            recorded.mMain.Insert();
+            using (FormMaterialEvent form = new FormMaterialEvent(recorded, null, Employee.mList, production))
+            {
+                form.Show();
+                form.numericUpDownCount.Value = 7;
+                form.buttonOk.PerformClick();
+                Assert.Same(recorded, form.mEvent);
+            }
+
+            MaterialEvent.Select(date.Date, date.Date.AddDays(1));
+            Assert.Equal(2, MaterialEventSet.mList.Count);
+            MaterialEventSet first = MaterialEventSet.mList[0];
+            Assert.Equal(new object[] { "Blacha", employee.mId, 5, MaterialEvent.Status.Added, production },
+                new object[] { first.MaterialString, first.EmployeeId, first.Count, first.mMain.mStatus, first.mMain.mProduction });
+            MaterialEventSet second = MaterialEventSet.mList[1];
+            Assert.Equal(7, second.Count);
+            Assert.Equal(MaterialEvent.Status.Corrected, second.mMain.mStatus);
+        }
+    }
+}

@@ -1,0 +1,110 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using PdfSharp.Pdf.IO;
+using Xunit;
+
+namespace PelviRel.Tests
+{
+    [Collection("Db")]
+    public class TemplateTests
+    {
+        /// <summary>
+        /// The card list with every table cell the template reads recorded.
+        /// </summary>
+        private class Cards : ControlCards
+        {
+            public List<string> mCells = new List<string>();
+
+            public override string GetTemplateTableData(string table, string data, int row)
+            {
+                string text = base.GetTemplateTableData(table, data, row);
+                mCells.Add(text);
+                return text;
+            }
+        }
+
+        [Fact]
+        public void SavedTemplateLoadsWithItsItems()
+        {
+            Db.Open();
+            Module.mCards = new ControlCards();
+            Template template = new Template(Module.mCards);
+            template.mPageOrientation = PageOrientation.Horizontal;
+
+            ControlTemplateText text = new ControlTemplateText(template);
+            text.mText = "Karty [#data]\r\ndruga linia";
+            text.Location = new Point(5, 7);
+            text.mFont = new Font("Arial", 12.5f, FontStyle.Bold);
+            text.mAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            template.mTop.Add(text);
+
+            ControlTemplateTable table = new ControlTemplateTable(template);
+            TemplateTableColumn column = new TemplateTableColumn();
+            column.mName = "Numer";
+            column.mData = "#numer";
+            column.mSize = 80;
+            table.mColumns.Add(column);
+            table.Top = 30;
+            template.mMain.Add(table);
+
+            ControlTemplateImage image = new ControlTemplateImage(template);
+            image.mImage = new Bitmap(3, 2);
+            template.mBottom.Add(image);
+
+            template.mFilename = Template.mDirectory + "Karty - Test.dat";
+            template.Save();
+
+            Template loaded = new Template();
+            Assert.True(loaded.Load("Karty - Test.dat"));
+            Assert.Same(Module.mCards, loaded.mModule);
+            Assert.Equal(PageOrientation.Horizontal, loaded.mPageOrientation);
+
+            ControlTemplateText loadedText = Assert.IsType<ControlTemplateText>(Assert.Single(loaded.mTop));
+            Assert.Equal(text.mText, loadedText.mText);
+            Assert.Equal(new Point(5, 7), loadedText.Location);
+            Assert.Equal(12.5f, loadedText.mFont.Size);
+            Assert.True(loadedText.mFont.Bold);
+            Assert.Equal(System.Windows.Forms.HorizontalAlignment.Right, loadedText.mAlign);
+
+            ControlTemplateTable loadedTable = Assert.IsType<ControlTemplateTable>(Assert.Single(loaded.mMain));
+            Assert.Equal(30, loadedTable.Top);
+            Assert.Equal(new[] { "#lp", "#numer" }, loadedTable.mColumns.Select(c => c.mData));
+            Assert.Equal(80, loadedTable.mColumns[1].mSize);
+
+            ControlTemplateImage loadedImage = Assert.IsType<ControlTemplateImage>(Assert.Single(loaded.mBottom));
+            Assert.Equal(new Size(3, 2), loadedImage.mImage.Size);
+        }
+
+        [Fact]
+        public void TableOverTwoPagesPrintsEveryRowOnceAndCountsPages()
+        {
+            Db.Open();
+            Card.Add(Enumerable.Range(1, 60).ToList());
+            Card.Select();
+            Cards cards = new Cards();
+            cards.Init();
+
+            Template template = new Template(cards);
+            ControlTemplateText header = new ControlTemplateText(template);
+            header.mText = "Strona [#strona]";
+            template.mTop.Add(header);
+            ControlTemplateTable table = new ControlTemplateTable(template);
+            TemplateTableColumn column = new TemplateTableColumn();
+            column.mData = "#numer";
+            table.mColumns.Add(column);
+            table.Top = 10;
+            template.mMain.Add(table);
+
+            Export.mFilename = Path.Combine(Settings.mDataPath, "karty.pdf");
+            template.MakePdf();
+
+            // About 40 rows of 20 fit on a page.
+            Assert.Equal(2, PdfReader.Open(Export.mFilename, PdfDocumentOpenMode.Import).PageCount);
+            Assert.Equal(Enumerable.Range(1, 60).Select(n => n.ToString("D3")), cards.mCells);
+            // Each page read [#strona] once, so the next reading gives 3.
+            Assert.Equal("Strona 3", header.GetText());
+        }
+    }
+}
