@@ -82,10 +82,10 @@ namespace PelviRel
             this.ResumeLayout(false);
         }
 
-        public System.Windows.Forms.ComboBox comboBoxCards;
-        public System.Windows.Forms.Button buttonRemove;
-        public System.Windows.Forms.ComboBox comboBoxFree;
-        public System.Windows.Forms.Button buttonAdd;
+        private System.Windows.Forms.ComboBox comboBoxCards;
+        private System.Windows.Forms.Button buttonRemove;
+        private System.Windows.Forms.ComboBox comboBoxFree;
+        private System.Windows.Forms.Button buttonAdd;
         private System.Windows.Forms.ToolTip toolTip;
     }
 }

@@ -381,7 +381,7 @@ namespace PelviRel {
             mPeriods.Clear();
             if (mEmployee == null) {            //Dowolny
                 foreach (Employee employee in mEmployees)
-                    mPeriods.AddRange(ProductionPeriod.Get(ProductionEvent.Get(employee.mId, cPeriod.From, cPeriod.To)));
+                    mPeriods.AddRange(ProductionPeriod.Get(ProductionEvent.Get(employee.mId, cPeriod.From, cPeriod.To.Add(new TimeSpan(23,59,59)))));
             } else {
                 mPeriods = ProductionPeriod.Get(mEvents);
             }

@@ -40,6 +40,6 @@ namespace PelviRel
             this.ResumeLayout(false);
         }
 
-        public System.Windows.Forms.TreeView treeView;
+        private System.Windows.Forms.TreeView treeView;
     }
 }

@@ -339,27 +339,27 @@ namespace PelviRel
 			this.PerformLayout();
 		}
 
-		public System.Windows.Forms.TextBox textBoxName;
+		private System.Windows.Forms.TextBox textBoxName;
 		private System.Windows.Forms.Label labelName;
-		public System.Windows.Forms.ComboBox comboBoxStatus;
+		private System.Windows.Forms.ComboBox comboBoxStatus;
 		private System.Windows.Forms.Label labelStatus;
 		private System.Windows.Forms.Label labelCreated;
 		private System.Windows.Forms.Label labelCreatedValue;
-		public System.Windows.Forms.ComboBox comboBoxCompany;
+		private System.Windows.Forms.ComboBox comboBoxCompany;
 		private System.Windows.Forms.Label labelCompany;
 		private System.Windows.Forms.Label labelData1;
-		public System.Windows.Forms.TextBox textBoxData1;
+		private System.Windows.Forms.TextBox textBoxData1;
 		private System.Windows.Forms.Label labelData2;
-		public System.Windows.Forms.TextBox textBoxData2;
+		private System.Windows.Forms.TextBox textBoxData2;
 		private System.Windows.Forms.Label labelData3;
-		public System.Windows.Forms.TextBox textBoxData3;
+		private System.Windows.Forms.TextBox textBoxData3;
 		private System.Windows.Forms.Label labelData4;
-		public System.Windows.Forms.TextBox textBoxData4;
+		private System.Windows.Forms.TextBox textBoxData4;
 		private System.Windows.Forms.TabControl tabControl;
 		private System.Windows.Forms.TabPage tabPageActions;
 		private System.Windows.Forms.TabPage tabPageMaterials;
-		public ControlProductionAction cAction;
-		public ControlProductionMaterial cMaterial;
+		private ControlProductionAction cAction;
+		private ControlProductionMaterial cMaterial;
 		private System.Windows.Forms.ContextMenuStrip contextMenuStrip;
 		private System.Windows.Forms.ToolStripMenuItem menuItemExport;
 		private System.Windows.Forms.ToolStripMenuItem menuItemExportPdf;

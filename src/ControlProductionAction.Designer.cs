@@ -222,9 +222,9 @@ namespace PelviRel
 		}
 
 		private System.Windows.Forms.Label labelName;
-		public System.Windows.Forms.TextBox textBoxName;
-		public System.Windows.Forms.Button buttonAdd;
-		public System.Windows.Forms.Button buttonChange;
+		private System.Windows.Forms.TextBox textBoxName;
+		private System.Windows.Forms.Button buttonAdd;
+		private System.Windows.Forms.Button buttonChange;
 		private System.Windows.Forms.ContextMenuStrip contextMenuStrip;
 		private System.Windows.Forms.ToolStripMenuItem menuItemAdd;
 		private System.Windows.Forms.ToolStripMenuItem menuItemEdit;
@@ -239,6 +239,6 @@ namespace PelviRel
 		private System.Windows.Forms.ToolStripMenuItem menuItemPrint;
 		private System.Windows.Forms.ToolStripMenuItem menuItemPrintQuick;
 
-		public ControlDataView cDataView;
+		private ControlDataView cDataView;
 	}
 }

@@ -229,6 +229,8 @@ namespace PelviRel
                 case 0: if (production.mStatus != 0) return; break;
                 case 1: if (production.mStatus != 1) return; break;
             }
+            // Company index 0 is "- Dowolna -"; the others follow Company.mList (FillCompanies).
+            if (comboBoxCompany.SelectedIndex > 0 && production.mCompany != Company.mList[comboBoxCompany.SelectedIndex - 1]) return;
 
 			DataViewRow row = new DataViewRow(production);
             row.Add(production.Status);

@@ -128,13 +128,13 @@ namespace PelviRel
             this.PerformLayout();
         }
 
-        public System.Windows.Forms.Button buttonOk;
+        private System.Windows.Forms.Button buttonOk;
         private System.Windows.Forms.Button buttonCancel;
         private System.Windows.Forms.Label labelNumber;
         private System.Windows.Forms.TextBox textBoxNumber;
         private System.Windows.Forms.Label labelVirtualNumber;
-        public System.Windows.Forms.TextBox textBoxVirtualNumber;
+        private System.Windows.Forms.TextBox textBoxVirtualNumber;
         private System.Windows.Forms.Label labelEmployee;
-        public System.Windows.Forms.ComboBox comboBoxEmployee;
+        private System.Windows.Forms.ComboBox comboBoxEmployee;
     }
 }

@@ -103,11 +103,11 @@ namespace PelviRel
             this.ResumeLayout(false);
         }
 
-        public System.Windows.Forms.Button buttonOk;
+        private System.Windows.Forms.Button buttonOk;
         private System.Windows.Forms.Button buttonCancel;
         private System.Windows.Forms.Label labelEmployee;
         private System.Windows.Forms.Label labelEmployeeName;
         private System.Windows.Forms.Label labelCards;
-        public ControlCard cCard;
+        private ControlCard cCard;
     }
 }

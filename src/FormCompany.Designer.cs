@@ -188,19 +188,19 @@ namespace PelviRel
             this.PerformLayout();
         }
 
-        public System.Windows.Forms.Button buttonOk;
+        private System.Windows.Forms.Button buttonOk;
         private System.Windows.Forms.Button buttonCancel;
         private System.Windows.Forms.Label labelName;
-        public System.Windows.Forms.TextBox textBoxName;
+        private System.Windows.Forms.TextBox textBoxName;
         private System.Windows.Forms.Label labelAddress;
-        public System.Windows.Forms.TextBox textBoxAddress;
+        private System.Windows.Forms.TextBox textBoxAddress;
         private System.Windows.Forms.Label labelContactPerson;
-        public System.Windows.Forms.TextBox textBoxContactPerson;
+        private System.Windows.Forms.TextBox textBoxContactPerson;
         private System.Windows.Forms.Label labelContactPhone;
-        public System.Windows.Forms.TextBox textBoxContactPhone;
+        private System.Windows.Forms.TextBox textBoxContactPhone;
         private System.Windows.Forms.Label labelContactMobilePhone;
-        public System.Windows.Forms.TextBox textBoxContactMobilePhone;
+        private System.Windows.Forms.TextBox textBoxContactMobilePhone;
         private System.Windows.Forms.Label labelContactEmail;
-        public System.Windows.Forms.TextBox textBoxContactEmail;
+        private System.Windows.Forms.TextBox textBoxContactEmail;
     }
 }

@@ -108,7 +108,7 @@ namespace PelviRel
             {
                 mFilename = openFileDialog.FileName;
                 labelFilename.Text = openFileDialog.FileName.Substring(
-                    openFileDialog.FileName.LastIndexOf('\\') + 1);
+                    openFileDialog.FileName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 // Only the first line is read, to fill the sample. Encoding.Default, the system
                 // ANSI code page, matches the encoding the import itself uses.
                 StreamReader file = new StreamReader(File.OpenRead(openFileDialog.FileName), Encoding.Default);

@@ -22,14 +22,14 @@ namespace PelviRel
         private Button buttonRemove;
         private Button buttonAdd;
         private Button buttonCancel;
-        public Button buttonOk;
+        private Button buttonOk;
         private Label labelSeparator;
         private Label labelFilenameTitle;
         private Button buttonFilenameSet;
-        public ComboBox comboBoxSeparator;
+        private ComboBox comboBoxSeparator;
         private Label labelFilename;
         private ColumnHeader columnHeaderDate;
-        public OpenFileDialog openFileDialog;
+        private OpenFileDialog openFileDialog;
         private string mFilename = "";
         private string mLine = "";
         private string[] mData = null;

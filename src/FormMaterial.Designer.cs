@@ -125,13 +125,13 @@ namespace PelviRel
             this.PerformLayout();
         }
 
-        public System.Windows.Forms.Button buttonOk;
+        private System.Windows.Forms.Button buttonOk;
         private System.Windows.Forms.Button buttonCancel;
         private System.Windows.Forms.Label labelName;
-        public System.Windows.Forms.TextBox textBoxName;
+        private System.Windows.Forms.TextBox textBoxName;
         private System.Windows.Forms.Label labelCode;
-        public System.Windows.Forms.TextBox textBoxCode;
+        private System.Windows.Forms.TextBox textBoxCode;
         private System.Windows.Forms.Label labelBarcode;
-        public System.Windows.Forms.TextBox textBoxBarcode;
+        private System.Windows.Forms.TextBox textBoxBarcode;
     }
 }

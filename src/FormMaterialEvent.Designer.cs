@@ -181,17 +181,17 @@ namespace PelviRel
 			this.ResumeLayout(false);
 		}
 
-		public System.Windows.Forms.Button buttonOk;
+		private System.Windows.Forms.Button buttonOk;
 		private System.Windows.Forms.Button buttonCancel;
 		private System.Windows.Forms.Label labelProduction;
 		private System.Windows.Forms.Label labelProductionValue;
 		private System.Windows.Forms.Label labelMaterial;
-		public System.Windows.Forms.ComboBox comboBoxMaterial;
+		private System.Windows.Forms.ComboBox comboBoxMaterial;
 		private System.Windows.Forms.Label labelEmployee;
-		public System.Windows.Forms.ComboBox comboBoxEmployee;
+		private System.Windows.Forms.ComboBox comboBoxEmployee;
 		private System.Windows.Forms.Label labelDate;
-		public System.Windows.Forms.DateTimePicker dateTimePicker;
+		private System.Windows.Forms.DateTimePicker dateTimePicker;
 		private System.Windows.Forms.Label labelCount;
-		public System.Windows.Forms.NumericUpDown numericUpDownCount;
+		private System.Windows.Forms.NumericUpDown numericUpDownCount;
 	}
 }

@@ -193,17 +193,17 @@ namespace PelviRel
             this.PerformLayout();
         }
 
-        public System.Windows.Forms.Button buttonOk;
+        private System.Windows.Forms.Button buttonOk;
         private System.Windows.Forms.Button buttonCancel;
         private System.Windows.Forms.Label labelName;
-        public System.Windows.Forms.TextBox textBoxName;
+        private System.Windows.Forms.TextBox textBoxName;
         private System.Windows.Forms.Label labelCode;
-        public System.Windows.Forms.TextBox textBoxCode;
+        private System.Windows.Forms.TextBox textBoxCode;
         private System.Windows.Forms.Label labelBarcode;
-        public System.Windows.Forms.TextBox textBoxBarcode;
+        private System.Windows.Forms.TextBox textBoxBarcode;
         private System.Windows.Forms.Label labelBHPI;
-        public System.Windows.Forms.NumericUpDown numericUpDownBHPI;
+        private System.Windows.Forms.NumericUpDown numericUpDownBHPI;
         private System.Windows.Forms.Label labelBHPII;
-        public System.Windows.Forms.NumericUpDown numericUpDownBHPII;
+        private System.Windows.Forms.NumericUpDown numericUpDownBHPII;
     }
 }

@@ -130,13 +130,13 @@ namespace PelviRel
 
         }
 
-        public System.Windows.Forms.Button buttonOk;
-        public System.Windows.Forms.Button buttonCancel;
+        private System.Windows.Forms.Button buttonOk;
+        private System.Windows.Forms.Button buttonCancel;
         private System.Windows.Forms.Label labelEmployee;
-        public System.Windows.Forms.ComboBox comboBoxEmployee;
+        private System.Windows.Forms.ComboBox comboBoxEmployee;
         private System.Windows.Forms.Label labelDateTime;
-        public System.Windows.Forms.DateTimePicker dateTimePicker;
+        private System.Windows.Forms.DateTimePicker dateTimePicker;
         private System.Windows.Forms.Label labelBarcode;
-        public System.Windows.Forms.TextBox textBoxBarcode;
+        private System.Windows.Forms.TextBox textBoxBarcode;
     }
 }

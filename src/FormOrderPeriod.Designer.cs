@@ -199,19 +199,19 @@ namespace PelviRel
 
         }
 
-        public System.Windows.Forms.Button buttonOk;
-        public System.Windows.Forms.Button buttonCancel;
+        private System.Windows.Forms.Button buttonOk;
+        private System.Windows.Forms.Button buttonCancel;
         private System.Windows.Forms.Label labelEmployee;
-        public System.Windows.Forms.ComboBox comboBoxEmployee;
+        private System.Windows.Forms.ComboBox comboBoxEmployee;
         private System.Windows.Forms.GroupBox groupBoxBegin;
         private System.Windows.Forms.Label labelBeginDateTime;
-        public System.Windows.Forms.DateTimePicker dateTimePickerBegin;
+        private System.Windows.Forms.DateTimePicker dateTimePickerBegin;
         private System.Windows.Forms.Label labelBeginBarcode;
-        public System.Windows.Forms.TextBox textBoxBarcodeBegin;
+        private System.Windows.Forms.TextBox textBoxBarcodeBegin;
         private System.Windows.Forms.GroupBox groupBoxEnd;
         private System.Windows.Forms.Label labelEndDateTime;
-        public System.Windows.Forms.DateTimePicker dateTimePickerEnd;
+        private System.Windows.Forms.DateTimePicker dateTimePickerEnd;
         private System.Windows.Forms.Label labelEndBarcode;
-        public System.Windows.Forms.TextBox textBoxBarcodeEnd;
+        private System.Windows.Forms.TextBox textBoxBarcodeEnd;
     }
 }

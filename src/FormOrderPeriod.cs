@@ -86,36 +86,10 @@ namespace PelviRel
         }
         private void buttonOk_Click(object sender, EventArgs e)
         {
-            // The two registrations must pair as ProductionPeriod.Get pairs them: a begin and an
-            // end of the same route card and operation, the end not before the begin.
-            string barcodeBegin = textBoxBarcodeBegin.Text;
-            string barcodeEnd = textBoxBarcodeEnd.Text;
-            if (!IsCode(barcodeBegin, true) || !IsCode(barcodeEnd, false) || barcodeBegin.Substring(1) != barcodeEnd.Substring(1))
-            {
-                MessageBox.Show(this, "Kody kreskowe muszą być kodami rozpoczęcia i zakończenia tej samej czynności!",
-                    "Okres czynności", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (dateTimePickerEnd.Value < dateTimePickerBegin.Value)
-            {
-                MessageBox.Show(this, "Zakończenie nie może być wcześniej niż rozpoczęcie!",
-                    "Okres czynności", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
             int employeeId = comboBoxEmployee.SelectedIndex != -1 ? mEmployees[comboBoxEmployee.SelectedIndex].mId : 0;
-            mPeriod.mBegin = Save(mPeriod.mBegin, employeeId, dateTimePickerBegin.Value, barcodeBegin);
-            mPeriod.mEnd = Save(mPeriod.mEnd, employeeId, dateTimePickerEnd.Value, barcodeEnd);
+            mPeriod.mBegin = Save(mPeriod.mBegin, employeeId, dateTimePickerBegin.Value, textBoxBarcodeBegin.Text);
+            mPeriod.mEnd = Save(mPeriod.mEnd, employeeId, dateTimePickerEnd.Value, textBoxBarcodeEnd.Text);
             DialogResult = DialogResult.OK;
-        }
-        /// <summary>
-        /// Whether the barcode reads as a begin (or an end) of a known route card.
-        /// </summary>
-        private static bool IsCode(string barcode, bool begin)
-        {
-            ProductionEvent evt = new ProductionEvent();
-            evt.mMain = new Event();
-            evt.mMain.mBarcode = barcode;
-            return begin ? evt.IsBegin() : evt.IsEnd();
         }
         /// <summary>
         /// A missing registration is written as Added and joins the loaded ones (and the card's

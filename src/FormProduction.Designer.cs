@@ -77,7 +77,7 @@ namespace PelviRel
 		}
 
 		public ControlProduction cProduction;
-		public System.Windows.Forms.Button buttonOk;
+		private System.Windows.Forms.Button buttonOk;
 		private System.Windows.Forms.Button buttonCancel;
 	}
 }

@@ -85,6 +85,8 @@ namespace PelviRel
             // 
             this.toolStripTextBoxName.Name = "toolStripTextBoxName";
             this.toolStripTextBoxName.Size = new System.Drawing.Size(150, 25);
+            // Mono sizes a tool strip text box by its text, so an empty one would have no width.
+            this.toolStripTextBoxName.TextBox.MinimumSize = new System.Drawing.Size(150, 0);
             // 
             // toolStripSeparatorName
             // 

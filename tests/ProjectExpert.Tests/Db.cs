@@ -33,7 +33,7 @@ namespace PelviRel.Tests
 
             if (!SqlBase.Init()) throw new InvalidOperationException("SqlBase.Init failed: " + Settings.mBasePath);
             if (!SqlBaseUtility.Check()) throw new InvalidOperationException("SqlBaseUtility.Check failed");
-            if (FormMain.mInstance == null) FormMain.mInstance = new FormMain();
+            if (FormMain.mInstance == null || FormMain.mInstance.IsDisposed) FormMain.mInstance = new FormMain();
             Parameter.Select();
             Licence.Select();
 

@@ -23,32 +23,32 @@ namespace PelviRel.Tests
             using (FormCompany form = new FormCompany(null))
             {
                 form.Show();
-                form.textBoxName.Text = "Firma A";
-                form.textBoxAddress.Text = "Polna 1";
-                form.textBoxContactPerson.Text = "Jan Nowak";
-                form.textBoxContactPhone.Text = "12 345";
-                form.textBoxContactMobilePhone.Text = "600 100";
-                form.textBoxContactEmail.Text = "a@a.pl";
-                form.buttonOk.PerformClick();
+                App.Field<TextBox>(form, "textBoxName").Text = "Firma A";
+                App.Field<TextBox>(form, "textBoxAddress").Text = "Polna 1";
+                App.Field<TextBox>(form, "textBoxContactPerson").Text = "Jan Nowak";
+                App.Field<TextBox>(form, "textBoxContactPhone").Text = "12 345";
+                App.Field<TextBox>(form, "textBoxContactMobilePhone").Text = "600 100";
+                App.Field<TextBox>(form, "textBoxContactEmail").Text = "a@a.pl";
+                App.Field<Button>(form, "buttonOk").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
             using (FormOrder form = new FormOrder(new Order()))
             {
                 form.Show();
-                form.textBoxName.Text = "Cięcie";
-                form.textBoxCode.Text = "C1";
-                form.textBoxBarcode.Text = "111";
-                form.numericUpDownBHPI.Value = 0.5m;
-                form.numericUpDownBHPII.Value = 1.25m;
-                form.buttonOk.PerformClick();
+                App.Field<TextBox>(form, "textBoxName").Text = "Cięcie";
+                App.Field<TextBox>(form, "textBoxCode").Text = "C1";
+                App.Field<TextBox>(form, "textBoxBarcode").Text = "111";
+                App.Field<NumericUpDown>(form, "numericUpDownBHPI").Value = 0.5m;
+                App.Field<NumericUpDown>(form, "numericUpDownBHPII").Value = 1.25m;
+                App.Field<Button>(form, "buttonOk").PerformClick();
             }
             using (FormMaterial form = new FormMaterial(new Material()))
             {
                 form.Show();
-                form.textBoxName.Text = "Blacha";
-                form.textBoxCode.Text = "M1";
-                form.textBoxBarcode.Text = "900";
-                form.buttonOk.PerformClick();
+                App.Field<TextBox>(form, "textBoxName").Text = "Blacha";
+                App.Field<TextBox>(form, "textBoxCode").Text = "M1";
+                App.Field<TextBox>(form, "textBoxBarcode").Text = "900";
+                App.Field<Button>(form, "buttonOk").PerformClick();
             }
 
             Db.Reload();
@@ -65,19 +65,19 @@ namespace PelviRel.Tests
             using (FormOrder form = new FormOrder(order))
             {
                 form.Show();
-                form.numericUpDownBHPII.Value = 2m;
-                form.buttonOk.PerformClick();
+                App.Field<NumericUpDown>(form, "numericUpDownBHPII").Value = 2m;
+                App.Field<Button>(form, "buttonOk").PerformClick();
             }
             using (FormCompany form = new FormCompany(company))
             {
                 form.Show();
-                form.textBoxName.Text = "Firma B";
+                App.Field<TextBox>(form, "textBoxName").Text = "Firma B";
                 form.Close();
             }
             using (FormMaterial form = new FormMaterial(material))
             {
                 form.Show();
-                form.textBoxName.Text = "Rura";
+                App.Field<TextBox>(form, "textBoxName").Text = "Rura";
                 form.Close();
             }
 
@@ -112,7 +112,7 @@ namespace PelviRel.Tests
             using (FormCardSet form = new FormCardSet(Employee.mList[0]))
             {
                 AddTwoCards(form);
-                form.buttonOk.PerformClick();
+                App.Field<Button>(form, "buttonOk").PerformClick();
             }
             Db.Reload();
             Assert.Equal("001, 002", Employee.mList[0].GetCard());
@@ -121,15 +121,15 @@ namespace PelviRel.Tests
             using (FormCard form = new FormCard(Card.mList.Single(c => c.mNumber == 2), true))
             {
                 form.Show();
-                form.textBoxVirtualNumber.Text = "102";
-                form.comboBoxEmployee.SelectedIndex = 0;
-                form.buttonOk.PerformClick();
+                App.Field<TextBox>(form, "textBoxVirtualNumber").Text = "102";
+                App.Field<ComboBox>(form, "comboBoxEmployee").SelectedIndex = 0;
+                App.Field<Button>(form, "buttonOk").PerformClick();
             }
             // Card 003 given to the employee, closed without Ok.
             using (FormCard form = new FormCard(Card.mList.Single(c => c.mNumber == 3), true))
             {
                 form.Show();
-                form.comboBoxEmployee.SelectedIndex = 1;
+                App.Field<ComboBox>(form, "comboBoxEmployee").SelectedIndex = 1;
                 form.Close();
             }
 
@@ -156,16 +156,16 @@ namespace PelviRel.Tests
             using (FormImportMaterials form = new FormImportMaterials())
             {
                 form.Show();
-                form.openFileDialog.FileName = path;
+                App.Field<OpenFileDialog>(form, "openFileDialog").FileName = path;
                 form.Close();
             }
             using (FormImportOrders form = new FormImportOrders())
             {
-                Import(form, form.openFileDialog, form.comboBoxSeparator, form.buttonOk, path);
+                Import(form, path);
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
             using (FormImportMaterials form = new FormImportMaterials())
-                Import(form, form.openFileDialog, form.comboBoxSeparator, form.buttonOk, path);
+                Import(form, path);
             File.Delete(path);
 
             Db.Reload();
@@ -182,10 +182,11 @@ namespace PelviRel.Tests
         private static void AddTwoCards(FormCardSet form)
         {
             form.Show();
+            ControlCard cards = App.Field<ControlCard>(form, "cCard");
             for (int i = 0; i < 2; i++)
             {
-                form.cCard.comboBoxFree.SelectedIndex = 0;
-                form.cCard.buttonAdd.PerformClick();
+                App.Field<ComboBox>(cards, "comboBoxFree").SelectedIndex = 0;
+                App.Field<Button>(cards, "buttonAdd").PerformClick();
             }
         }
 
@@ -193,11 +194,11 @@ namespace PelviRel.Tests
         /// Chooses the file and the semicolon, and presses Ok; the summary message box that Ok
         /// shows is closed by a timer.
         /// </summary>
-        private static void Import(Form dialog, OpenFileDialog file, ComboBox separator, Button ok, string path)
+        private static void Import(Form dialog, string path)
         {
             dialog.Show();
-            file.FileName = path;
-            separator.SelectedIndex = 2;
+            App.Field<OpenFileDialog>(dialog, "openFileDialog").FileName = path;
+            App.Field<ComboBox>(dialog, "comboBoxSeparator").SelectedIndex = 2;
             using (Timer timer = new Timer())
             {
                 timer.Interval = 200;
@@ -207,7 +208,7 @@ namespace PelviRel.Tests
                         if (open != dialog && open.Modal) open.Close();
                 };
                 timer.Start();
-                ok.PerformClick();
+                App.Field<Button>(dialog, "buttonOk").PerformClick();
                 timer.Stop();
             }
         }

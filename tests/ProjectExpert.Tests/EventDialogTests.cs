@@ -65,17 +65,17 @@ namespace PelviRel.Tests
             using (FormOrderEvent form = new FormOrderEvent(evt, null, group))
             {
                 form.Show();
-                form.textBoxBarcode.Text = "R000001CIE";
-                form.buttonCancel.PerformClick();
+                App.Field<TextBox>(form, "textBoxBarcode").Text = "R000001CIE";
+                App.Field<Button>(form, "buttonCancel").PerformClick();
             }
             Assert.Empty(Load());
             using (FormOrderEvent form = new FormOrderEvent(evt, null, group))
             {
                 form.Show();
-                form.comboBoxEmployee.SelectedIndex = 1;
-                form.dateTimePicker.Value = mDay.AddHours(7.5);
-                form.textBoxBarcode.Text = "R000001CIE";
-                form.buttonOk.PerformClick();
+                App.Field<ComboBox>(form, "comboBoxEmployee").SelectedIndex = 1;
+                App.Field<DateTimePicker>(form, "dateTimePicker").Value = mDay.AddHours(7.5);
+                App.Field<TextBox>(form, "textBoxBarcode").Text = "R000001CIE";
+                App.Field<Button>(form, "buttonOk").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.Same(evt, form.mEvent);
             }
@@ -95,9 +95,9 @@ namespace PelviRel.Tests
             using (FormOrderEvent form = new FormOrderEvent(evt, jan, null))
             {
                 form.Show();
-                Assert.False(form.comboBoxEmployee.Enabled);
-                form.dateTimePicker.Value = mDay.AddHours(8.25);
-                form.buttonOk.PerformClick();
+                Assert.False(App.Field<ComboBox>(form, "comboBoxEmployee").Enabled);
+                App.Field<DateTimePicker>(form, "dateTimePicker").Value = mDay.AddHours(8.25);
+                App.Field<Button>(form, "buttonOk").PerformClick();
             }
             Event corrected = Load().Find(item => item.mMain.mId == recorded.mId).mMain;
             Assert.True(corrected.IsCorrected());
@@ -119,11 +119,11 @@ namespace PelviRel.Tests
             using (FormOrderPeriod form = new FormOrderPeriod(period, mDay, null, new List<Employee> { jan }))
             {
                 form.Show();
-                form.dateTimePickerBegin.Value = mDay.AddHours(8);
-                form.dateTimePickerEnd.Value = mDay.AddHours(9.5);
-                form.textBoxBarcodeBegin.Text = card.GetBarcode(cutting, true);
-                form.textBoxBarcodeEnd.Text = card.GetBarcode(cutting, false);
-                form.buttonOk.PerformClick();
+                App.Field<DateTimePicker>(form, "dateTimePickerBegin").Value = mDay.AddHours(8);
+                App.Field<DateTimePicker>(form, "dateTimePickerEnd").Value = mDay.AddHours(9.5);
+                App.Field<TextBox>(form, "textBoxBarcodeBegin").Text = card.GetBarcode(cutting, true);
+                App.Field<TextBox>(form, "textBoxBarcodeEnd").Text = card.GetBarcode(cutting, false);
+                App.Field<Button>(form, "buttonOk").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.False(form.mBegin);
                 Assert.False(form.mEnd);
@@ -148,8 +148,8 @@ namespace PelviRel.Tests
             using (FormOrderPeriod form = new FormOrderPeriod(period, mDay, jan, null))
             {
                 form.Show();
-                Assert.Equal(card.GetBarcode(cutting, false), form.textBoxBarcodeEnd.Text);
-                form.buttonOk.PerformClick();
+                Assert.Equal(card.GetBarcode(cutting, false), App.Field<TextBox>(form, "textBoxBarcodeEnd").Text);
+                App.Field<Button>(form, "buttonOk").PerformClick();
                 Assert.True(form.mBegin);
                 Assert.False(form.mEnd);
             }

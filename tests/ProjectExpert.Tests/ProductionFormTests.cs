@@ -26,13 +26,14 @@ namespace PelviRel.Tests
             {
                 form.Show();
                 ControlProduction control = form.cProduction;
-                control.textBoxName.Text = "Zlecenie 1";
-                control.comboBoxStatus.SelectedIndex = 1;
-                control.comboBoxCompany.SelectedIndex = Company.mList.IndexOf(company) + 1;
-                control.textBoxData1.Text = "Info 1";
-                control.cAction.textBoxName.Text = "Przewodnik A";
-                control.cAction.buttonAdd.PerformClick();
-                form.buttonOk.PerformClick();
+                ControlProductionAction actions = App.Field<ControlProductionAction>(control, "cAction");
+                App.Field<TextBox>(control, "textBoxName").Text = "Zlecenie 1";
+                App.Field<ComboBox>(control, "comboBoxStatus").SelectedIndex = 1;
+                App.Field<ComboBox>(control, "comboBoxCompany").SelectedIndex = Company.mList.IndexOf(company) + 1;
+                App.Field<TextBox>(control, "textBoxData1").Text = "Info 1";
+                App.Field<TextBox>(actions, "textBoxName").Text = "Przewodnik A";
+                App.Field<Button>(actions, "buttonAdd").PerformClick();
+                App.Field<Button>(form, "buttonOk").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
 
@@ -49,13 +50,14 @@ namespace PelviRel.Tests
             using (FormProduction form = new FormProduction(production))
             {
                 form.Show();
-                ControlProductionAction actions = form.cProduction.cAction;
-                actions.cDataView.mSelectedItem = actions.cDataView.mRows[0];
-                actions.textBoxName.Text = "Przewodnik B";
-                actions.buttonChange.PerformClick();
-                actions.textBoxName.Text = "Przewodnik C";
-                actions.buttonAdd.PerformClick();
-                form.buttonOk.PerformClick();
+                ControlProductionAction actions = App.Field<ControlProductionAction>(form.cProduction, "cAction");
+                ControlDataView view = App.Field<ControlDataView>(actions, "cDataView");
+                view.mSelectedItem = view.mRows[0];
+                App.Field<TextBox>(actions, "textBoxName").Text = "Przewodnik B";
+                App.Field<Button>(actions, "buttonChange").PerformClick();
+                App.Field<TextBox>(actions, "textBoxName").Text = "Przewodnik C";
+                App.Field<Button>(actions, "buttonAdd").PerformClick();
+                App.Field<Button>(form, "buttonOk").PerformClick();
             }
 
             Db.Reload();
@@ -90,9 +92,9 @@ namespace PelviRel.Tests
             using (FormMaterialEvent form = new FormMaterialEvent(added, null, Employee.mList, production))
             {
                 form.Show();
-                form.comboBoxMaterial.SelectedIndex = Material.mList.IndexOf(material);
-                form.numericUpDownCount.Value = 5;
-                form.buttonOk.PerformClick();
+                App.Field<ComboBox>(form, "comboBoxMaterial").SelectedIndex = Material.mList.IndexOf(material);
+                App.Field<NumericUpDown>(form, "numericUpDownCount").Value = 5;
+                App.Field<Button>(form, "buttonOk").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.Same(added, form.mEvent);
             }
@@ -110,8 +112,8 @@ namespace PelviRel.Tests
             using (FormMaterialEvent form = new FormMaterialEvent(recorded, null, Employee.mList, production))
             {
                 form.Show();
-                form.numericUpDownCount.Value = 7;
-                form.buttonOk.PerformClick();
+                App.Field<NumericUpDown>(form, "numericUpDownCount").Value = 7;
+                App.Field<Button>(form, "buttonOk").PerformClick();
                 Assert.Same(recorded, form.mEvent);
             }
 

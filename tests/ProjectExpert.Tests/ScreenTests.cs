@@ -13,12 +13,12 @@ namespace PelviRel.Tests
             ControlCompanies screen = App.Show<ControlCompanies>("Companies");
             ControlDataView view = App.Field<ControlDataView>(screen, "cDataView");
 
-            App.Answer<FormCompany>(form => { form.textBoxName.Text = "Alfa"; form.buttonOk.PerformClick(); },
+            App.Answer<FormCompany>(form => { App.Field<TextBox>(form, "textBoxName").Text = "Alfa"; App.Field<Button>(form, "buttonOk").PerformClick(); },
                 () => App.Click(screen, "menuItemAdd_Click"));
             Assert.Single(view.mRows);
 
             view.Select(view.mRows[0]);
-            App.Answer<FormCompany>(form => { form.textBoxName.Text = "Beta"; form.buttonOk.PerformClick(); },
+            App.Answer<FormCompany>(form => { App.Field<TextBox>(form, "textBoxName").Text = "Beta"; App.Field<Button>(form, "buttonOk").PerformClick(); },
                 () => App.Click(screen, "menuItemEdit_Click"));
             Db.Reload();
             Assert.Equal("Beta", Assert.Single(Company.mList).mName);
