@@ -18,7 +18,7 @@ namespace PelviRel
     {
         private Button buttonDown;
         private Button buttonUp;
-        private ListView listView;
+        protected ListView listView;
         private ColumnHeader columnHeaderType;
         private Button buttonRemove;
         private Button buttonAdd;
@@ -179,7 +179,7 @@ namespace PelviRel
             int added = 0;
             int updated = 0;
 
-            // Every line is one operation, including the first line that was used as the sample.
+            // Every line is one entry, including the first line that was used as the sample.
             // Empty lines are skipped.
             StreamReader file = new StreamReader(File.OpenRead(openFileDialog.FileName), Encoding.Default);
             while (file.Peek() >= 0)
@@ -187,50 +187,14 @@ namespace PelviRel
                 string line = file.ReadLine();
                 if (line.Trim() == "") continue;
                 mData = line.Split(mSeparator);
-                // The code names the operation: a known code updates that operation.
-                string code = GetValue("1");
-                Order order = (code != null && code != "") ? Order.mList.Find(delegate(Order o) { return o.mCode == code; }) : null;
-                bool insert = order == null;
-                if (insert) order = new Order();
-                foreach (ListViewItem item in listView.Items)
-                {
-                    if (mData.Length > item.Index)
-                    {
-                        // The Tag picks the field and the row position picks the column.
-                        switch ((string)item.Tag)
-                        {
-                            case "0": // Nazwa
-                                order.mName = mData[item.Index];
-                                break;
-                            case "1": // Kod nazwy
-                                order.mCode = mData[item.Index];
-                                break;
-                            case "2": // Kod kreskowy
-                                order.mBarcode = mData[item.Index];
-                                break;
-                            case "3": // BHP I
-                                order.mBHPI = ParseFloat(mData[item.Index]);
-                                break;
-                            case "4": // BHP II
-                                order.mBHPII = ParseFloat(mData[item.Index]);
-                                break;
-                        }
-                    }
-                }
-                // Insert also adds the operation to Order.mList.
-                if (insert)
-                {
-                    order.Insert();
+                // The code names the entry: a known code updates it, any other adds a new one.
+                if (ImportLine(GetValue("1")))
                     added++;
-                }
                 else
-                {
-                    order.Update();
                     updated++;
-                }
             }
             file.Close();
-            MessageBox.Show(this, "Dodanych czynności: " + added + "\nZaktualizowanych czynności: " + updated, "Import",
+            MessageBox.Show(this, ImportMessage(added, updated), "Import",
                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             // The list is rebuilt by the caller only when something changed.
             DialogResult = (added + updated) > 0 ? DialogResult.OK : DialogResult.Cancel;
@@ -240,12 +204,37 @@ namespace PelviRel
         /// The value of the current line in the column of the row with this Tag, or null when the
         /// row was removed or the line is shorter.
         /// </summary>
-        private string GetValue(string tag)
+        protected string GetValue(string tag)
         {
             foreach (ListViewItem item in listView.Items)
                 if ((string)item.Tag == tag && mData.Length > item.Index)
                     return mData[item.Index];
             return null;
+        }
+
+        /// <summary>
+        /// Writes one line into the operation with this code, or into a new one; true when added.
+        /// A field whose row was removed, or that the line is too short for, keeps its value.
+        /// </summary>
+        protected virtual bool ImportLine(string code)
+        {
+            Order order = (code != null && code != "") ? Order.mList.Find(delegate(Order o) { return o.mCode == code; }) : null;
+            bool insert = order == null;
+            if (insert) order = new Order();
+            string value;
+            if ((value = GetValue("0")) != null) order.mName = value;
+            if ((value = GetValue("1")) != null) order.mCode = value;
+            if ((value = GetValue("2")) != null) order.mBarcode = value;
+            if ((value = GetValue("3")) != null) order.mBHPI = ParseFloat(value);
+            if ((value = GetValue("4")) != null) order.mBHPII = ParseFloat(value);
+            // Insert also adds the operation to Order.mList.
+            if (insert) order.Insert(); else order.Update();
+            return insert;
+        }
+
+        protected virtual string ImportMessage(int added, int updated)
+        {
+            return "Dodanych czynności: " + added + "\nZaktualizowanych czynności: " + updated;
         }
 
         /// <summary>
