@@ -10,12 +10,6 @@ namespace PelviRel
     /// </summary>
     public class Action : SqlBase
     {
-        public enum Base
-        {
-            Production = 0,
-            Name = 1
-        };
-
         private static string mTable = "Actions";
         private static string[] mFields = { "Production", "Name" };
         public static List<Action> mList = new List<Action>();

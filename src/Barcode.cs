@@ -14,7 +14,7 @@ namespace PelviRel
         /// </summary>
         private static bool[] Encode(string data)
         {
-            if (data == null || data == "") return new bool[0];
+            if (data == "") return new bool[0];
 
             return new ZXing.OneD.Code128Writer().encode(data);
         }

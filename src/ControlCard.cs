@@ -38,7 +38,6 @@ namespace PelviRel
         /// </summary>
         public void Set()
         {
-            if (mEmployee == null) return;
             // Copies, because Free and Set change mEmployee.mCards.
             foreach (Card card in new List<Card>(mEmployee.mCards))
                 if (!mCards.Contains(card))
@@ -70,7 +69,6 @@ namespace PelviRel
 
         private void buttonAdd_Click(object sender, EventArgs e)
         {
-            if (comboBoxFree.SelectedIndex < 0) return;
             Card card = mFree[comboBoxFree.SelectedIndex];
             mFree.Remove(card);
             mCards.Add(card);
@@ -79,7 +77,6 @@ namespace PelviRel
 
         private void buttonRemove_Click(object sender, EventArgs e)
         {
-            if (comboBoxCards.SelectedIndex < 0) return;
             Card card = mCards[comboBoxCards.SelectedIndex];
             mCards.Remove(card);
             mFree.Add(card);

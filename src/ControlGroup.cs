@@ -21,7 +21,6 @@ namespace PelviRel
         /// </summary>
         public Group mSelected = null;
 
-        private Control mOwner;
         private Button mButton;
         /// <summary>
         /// Offers "- Zwolnieni -" (Group.mExempt), the employees who left, below the tree; only the
@@ -52,7 +51,6 @@ namespace PelviRel
 
         public void Init(Control owner, Button button, bool exempt)
         {
-            mOwner = owner;
             mButton = button;
             mExempt = exempt;
             mButton.Click += new EventHandler(buttonGroup_Click);
@@ -143,7 +141,7 @@ namespace PelviRel
 
         private void SetText()
         {
-            if (mButton != null) mButton.Text = mSelected != null ? mSelected.mName : "";
+            mButton.Text = mSelected != null ? mSelected.mName : "";
         }
 
         /// <summary>

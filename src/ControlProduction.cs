@@ -81,8 +81,7 @@ namespace PelviRel
 				// Entries booked before the production was stored were saved without its
 				// number.
 				foreach (MaterialEventSet material in mProduction.mRaportMaterials)
-					if (material.mMain.mProduction == mProduction)
-						material.mMain.Update();
+					material.mMain.Update();
 			}
 			else
 				mProduction.Update();

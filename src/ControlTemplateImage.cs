@@ -172,11 +172,6 @@ namespace PelviRel
             mForm.RemoveItem();
         }
 
-        private void ControlTemplateImage_DoubleClick(object sender, EventArgs e)
-        {
-            menuItemLoad_Click(sender, e);
-        }
-
         private void ControlTemplateImage_MouseDown(object sender, MouseEventArgs e)
         {
             ItemMouseDown(e);
@@ -260,7 +255,6 @@ namespace PelviRel
             this.Name = "ControlTemplateImage";
             this.Size = new System.Drawing.Size(100, 100);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.ControlTemplateImage_Paint);
-            this.DoubleClick += new System.EventHandler(this.ControlTemplateImage_DoubleClick);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ControlTemplateImage_MouseDown);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ControlTemplateImage_MouseMove);
             this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ControlTemplateImage_MouseUp);

@@ -61,7 +61,7 @@ namespace PelviRel
         /// </summary>
         protected void BeginSelection(Font font, Color color)
         {
-            if (mForm != null) mForm.BeginSelection(font, color);
+            mForm.BeginSelection(font, color);
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace PelviRel
         /// </summary>
         protected void EndSelection()
         {
-            if (mForm != null) mForm.EndSelection();
+            mForm.EndSelection();
         }
 
         // load, save
@@ -199,7 +199,7 @@ namespace PelviRel
                     break;
             }
 
-            if (mForm != null) mForm.SetInfo("Szerokość: " + Width.ToString() + ", Wysokość: " + Height.ToString());
+            mForm.SetInfo("Szerokość: " + Width.ToString() + ", Wysokość: " + Height.ToString());
             Invalidate();
         }
 
@@ -221,13 +221,13 @@ namespace PelviRel
         {
             Location = new Point(Left + x, Top + y);
 
-            if (mPanel != null) mPanel.Invalidate();
+            mPanel.Invalidate();
             ItemInfo();
         }
 
         protected void ItemInfo()
         {
-            if (mForm != null) mForm.SetInfo("Pozycja X:" + Location.X.ToString() + ", Y:" + Location.Y.ToString());
+            mForm.SetInfo("Pozycja X:" + Location.X.ToString() + ", Y:" + Location.Y.ToString());
         }
 
         /// <summary>

@@ -172,8 +172,6 @@ namespace PelviRel
 
         public override void Save(DataStream stream)
         {
-            EndEditName();
-
             stream.AddGroup("Table");
             stream.AddData("Position", Left, Top);
             stream.AddData("Table", mTable);
@@ -214,8 +212,6 @@ namespace PelviRel
 
         private void SetSelectedFont(Font font)
         {
-            if (mColumnSelected == -1) return;
-
             TemplateTableColumn column = mColumns[mColumnSelected];
             switch (mPartSelected)
             {

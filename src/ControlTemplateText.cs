@@ -118,8 +118,6 @@ namespace PelviRel
 
         public override void Save(DataStream stream)
         {
-            if (Visible) mText = textBox.Text;
-
             stream.AddGroup("Text");
             stream.AddData("Position", Left, Top);
             stream.AddData("Size", Width, Height);

@@ -19,16 +19,6 @@ namespace PelviRel
             Removed = 3
         };
 
-        public enum Base
-        {
-            Employee = 0,
-            DateTime = 1,
-            Barcode = 2,
-            Status = 3,
-            RecordedDateTime = 4,
-            RecordedBarcode = 5
-        };
-
         private static string mTable = "Events";
         private static string[] mFields = { "Employee", "[DateTime]", "Barcode", "Status", "RecordedDateTime", "RecordedBarcode" };
 

@@ -21,7 +21,6 @@ namespace PelviRel
         protected ListView listView;
         private ColumnHeader columnHeaderType;
         private Button buttonRemove;
-        private Button buttonAdd;
         private Button buttonCancel;
         private Button buttonOk;
         private Label labelSeparator;
@@ -31,11 +30,9 @@ namespace PelviRel
         private Label labelFilename;
         private ColumnHeader columnHeaderDate;
         private OpenFileDialog openFileDialog;
-        private string mFilename = "";
         private string mLine = "";
         private string[] mData = null;
         private char mSeparator = '\t';
-        private TextBox mTextBox = new TextBox();
         private IContainer components = null;
 
         public FormImportOrders()
@@ -119,7 +116,6 @@ namespace PelviRel
         {
             if (openFileDialog.ShowDialog(this) == DialogResult.OK)
             {
-                mFilename = openFileDialog.FileName;
                 labelFilename.Text = openFileDialog.FileName.Substring(
                     openFileDialog.FileName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 // Only the first line is read, to fill the sample. Encoding.Default, the system
@@ -174,19 +170,14 @@ namespace PelviRel
 
         private void buttonOk_Click(object sender, EventArgs e)
         {
-            // Nothing to read until a file is chosen.
-            if (openFileDialog.FileName == "") return;
             int added = 0;
             int updated = 0;
 
             // Every line is one entry, including the first line that was used as the sample.
-            // Empty lines are skipped.
             StreamReader file = new StreamReader(File.OpenRead(openFileDialog.FileName), Encoding.Default);
             while (file.Peek() >= 0)
             {
-                string line = file.ReadLine();
-                if (line.Trim() == "") continue;
-                mData = line.Split(mSeparator);
+                mData = file.ReadLine().Split(mSeparator);
                 // The code names the entry: a known code updates it, any other adds a new one.
                 if (ImportLine(GetValue("1")))
                     added++;
@@ -246,11 +237,6 @@ namespace PelviRel
             return float.TryParse(text.Trim().Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : 0;
         }
 
-        private void buttonAdd_Click(object sender, EventArgs e)
-        {
-
-        }
-
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -281,7 +267,6 @@ namespace PelviRel
             buttonDown = new Button();
             buttonUp = new Button();
             buttonRemove = new Button();
-            buttonAdd = new Button();
             SuspendLayout();
             // 
             // listView
@@ -423,17 +408,6 @@ namespace PelviRel
             buttonRemove.UseVisualStyleBackColor = true;
             buttonRemove.Click += new EventHandler(buttonRemove_Click);
             // 
-            // buttonAdd
-            // 
-            buttonAdd.Enabled = false;
-            buttonAdd.Image = Properties.Resources.MenuItemAdd;
-            buttonAdd.Location = new Point(387, 12);
-            buttonAdd.Name = "buttonAdd";
-            buttonAdd.Size = new Size(24, 24);
-            buttonAdd.TabIndex = 5;
-            buttonAdd.UseVisualStyleBackColor = true;
-            buttonAdd.Click += new EventHandler(buttonAdd_Click);
-            // 
             // FormImportOrders
             // 
             AutoScaleDimensions = new SizeF(6f, 13f);
@@ -448,7 +422,6 @@ namespace PelviRel
             Controls.Add(buttonDown);
             Controls.Add(buttonUp);
             Controls.Add(buttonRemove);
-            Controls.Add(buttonAdd);
             Controls.Add(buttonCancel);
             Controls.Add(buttonOk);
             Controls.Add(listView);

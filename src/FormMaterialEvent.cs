@@ -20,24 +20,15 @@ namespace PelviRel
 		private List<Employee> mEmployees;
 
 		/// <summary>
-		/// A given employee is fixed; with none, the entry's employee is chosen from employees.
-		/// A null material makes a new entry, added now.
+		/// The entry's employee is chosen from employees (the caller passes no fixed employee).
 		/// </summary>
 		public FormMaterialEvent(MaterialEventSet material, Employee employee, List<Employee> employees, Production production)
 		{
 			InitializeComponent();
 			mProduction = production;
-
-			if (material == null)
-			{
-				material = new MaterialEventSet();
-				material.mMain = new MaterialEvent();
-				material.mMain.mDateTime = DateTime.Now;
-				material.mMain.mStatus = MaterialEvent.Status.Added;
-			}
 			mEvent = material;
 
-			labelProductionValue.Text = mProduction != null ? mProduction.Description : "";
+			labelProductionValue.Text = mProduction.Description;
 
 			foreach (Material item in Material.mList)
 				comboBoxMaterial.Items.Add(item.mName);
@@ -45,22 +36,14 @@ namespace PelviRel
 			if (comboBoxMaterial.SelectedIndex < 0 && comboBoxMaterial.Items.Count > 0)
 				comboBoxMaterial.SelectedIndex = 0;
 
-			if (employee != null)
-			{
-				mEmployees = new List<Employee>();
-				mEmployees.Add(employee);
-				comboBoxEmployee.Enabled = false;
-			}
-			else
-				mEmployees = employees != null ? employees : Employee.mList;
+			mEmployees = employees;
 			foreach (Employee item in mEmployees)
 				comboBoxEmployee.Items.Add(item.FullName);
 			comboBoxEmployee.SelectedIndex = mEmployees.IndexOf(Employee.Get(mEvent.mMain.mEmployeeId));
 			if (comboBoxEmployee.SelectedIndex < 0 && comboBoxEmployee.Items.Count > 0)
 				comboBoxEmployee.SelectedIndex = 0;
 
-			if (mEvent.mMain.mDateTime > dateTimePicker.MinDate)
-				dateTimePicker.Value = mEvent.mMain.mDateTime;
+			dateTimePicker.Value = mEvent.mMain.mDateTime;
 			numericUpDownCount.Value = Math.Max(numericUpDownCount.Minimum, Math.Min(numericUpDownCount.Maximum, mEvent.mMain.mCount));
 		}
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 
 namespace PelviRel
@@ -19,7 +18,6 @@ namespace PelviRel
         /// The barcode set of the module (mTemplateBarcodeName) instead of the normal one.
         /// </summary>
         private bool mBarcode = false;
-        private bool mNew = true;
         private ControlTemplateItem mEdit = null;
         /// <summary>
         /// Panel and place of the last click, where the context menu adds a block.
@@ -59,8 +57,7 @@ namespace PelviRel
 
             mTemplate = new Template();
             mTemplate.Load(fileName);
-            mNew = false;
-            mBarcode = mTemplate.mModule.mTemplateBarcodeName != "" && fileName.StartsWith(mTemplate.mModule.mTemplateBarcodeName + " - ");
+            mBarcode = fileName.StartsWith(mTemplate.mModule.mTemplateBarcodeName + " - ");
             toolStripTextBoxName.Text = label;
             // The name is the file name; it is given once, when the template is made.
             toolStripTextBoxName.ReadOnly = true;
@@ -396,10 +393,6 @@ namespace PelviRel
             }
 
             string fileName = (mBarcode ? mTemplate.mModule.mTemplateBarcodeName : mTemplate.mModule.mTemplateName) + " - " + label + ".dat";
-            if (mNew && File.Exists(Settings.mDataPath + Template.mDirectory + fileName))
-                if (MessageBox.Show("Szablon o nazwie \"" + label + "\" już istnieje. Czy chcesz go zastąpić?", "Szablon", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                    return;
-
             mTemplate.mFilename = Template.mDirectory + fileName;
             mTemplate.Save();
 

@@ -11,7 +11,6 @@ namespace PelviRel
         private static string[] mFields = { "Name", "[Key]" };
 
         public static string mName = "";
-        public static string mKey = "";
 
         /// <summary>
         /// Reads the stored licence; the first row is the one in force.
@@ -19,13 +18,9 @@ namespace PelviRel
         public static void Select()
         {
             mName = "";
-            mKey = "";
             if (!Select(mTable, mFields)) return;
             if (Read())
-            {
                 mName = GetString(1);
-                mKey = GetString(2);
-            }
             CloseSelect();
         }
 

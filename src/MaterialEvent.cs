@@ -17,16 +17,6 @@ namespace PelviRel
             Removed = 3
         };
 
-        public enum Base
-        {
-            Employee = 0,
-            DateTime = 1,
-            Production = 2,
-            Material = 3,
-            Count = 4,
-            Status = 5
-        };
-
         private static string mTable = "MaterialEvents";
         private static string[] mFields = { "Employee", "[DateTime]", "Production", "Material", "[Count]", "Status" };
 

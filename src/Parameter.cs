@@ -41,7 +41,6 @@ namespace PelviRel
         {
             if (Execute("UPDATE " + mTable + " SET [Value] = @p0 WHERE Name = @p1", value, name) == 0)
                 Execute("INSERT INTO " + mTable + " (Name, [Value]) VALUES (@p0, @p1)", name, value);
-            mList[name] = value;
         }
 
         private static string Get(string name, string def)

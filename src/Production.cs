@@ -10,19 +10,6 @@ namespace PelviRel
     /// </summary>
     public class Production : SqlBase
     {
-        public enum Base
-        {
-            Name = 0,
-            Status = 1,
-            Created = 2,
-            Company = 3,
-            Data1 = 4,
-            Data2 = 5,
-            Data3 = 6,
-            Data4 = 7,
-            OnlyOrders = 8
-        };
-
         private static string mTable = "Productions";
         private static string[] mFields = { "Name", "Status", "Created", "Company", "Data1", "Data2", "Data3", "Data4", "OnlyOrders" };
         public static List<Production> mList = new List<Production>();

@@ -156,12 +156,6 @@ namespace PelviRel
         {
             object value = GetValue(column);
             if (value == null) return 0;
-            if (value is string)
-            {
-                long result;
-                return long.TryParse((string)value, NumberStyles.Integer, CultureInfo.InvariantCulture, out result) ? result : 0;
-            }
-            if (value is bool) return (bool)value ? 1 : 0;
             return Convert.ToInt64(value, CultureInfo.InvariantCulture);
         }
 
@@ -174,11 +168,6 @@ namespace PelviRel
         {
             object value = GetValue(column);
             if (value == null) return 0f;
-            if (value is string)
-            {
-                float result;
-                return float.TryParse((string)value, NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : 0f;
-            }
             return Convert.ToSingle(value, CultureInfo.InvariantCulture);
         }
 
@@ -186,8 +175,6 @@ namespace PelviRel
         {
             object value = GetValue(column);
             if (value == null) return false;
-            if (value is bool) return (bool)value;
-            if (value is string) return (string)value == "1" || (string)value == "True";
             return Convert.ToInt64(value, CultureInfo.InvariantCulture) != 0;
         }
 
@@ -195,7 +182,6 @@ namespace PelviRel
         {
             object value = GetValue(column);
             if (value == null) return "";
-            if (value is DateTime) return Helper.ToDateTime((DateTime)value);
             return Convert.ToString(value, CultureInfo.InvariantCulture);
         }
 
@@ -206,7 +192,6 @@ namespace PelviRel
         protected static DateTime GetDateTime(int column)
         {
             object value = GetValue(column);
-            if (value is DateTime) return (DateTime)value;
             DateTime result;
             if (value != null && DateTime.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture),
                 CultureInfo.InvariantCulture, DateTimeStyles.None, out result))
