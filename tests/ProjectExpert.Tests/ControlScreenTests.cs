@@ -246,10 +246,10 @@ namespace PelviRel.Tests
                     Assert.Equal("Kierownik", Settings.mUserLoged);
 
                     ControlLicence licence = null;
-                    Pump(() => (licence = Module.mInit.Controls.OfType<ControlLicence>().FirstOrDefault()) != null);
+                    App.Pump(() => (licence = Module.mInit.Controls.OfType<ControlLicence>().FirstOrDefault()) != null);
                     licence.Controls.Find("buttonTrial", true).OfType<Button>().Single().PerformClick();
                     ListView users = Module.mInit.Controls.Find("listView", true).OfType<ListView>().Single();
-                    Pump(() => users.Items.Count > 0);
+                    App.Pump(() => users.Items.Count > 0);
                     Assert.Equal("Kierownik", users.SelectedItems[0].Text);
 
                     screen = App.Show<ControlProductions>("OrdersProduction");
@@ -261,18 +261,5 @@ namespace PelviRel.Tests
             finally { FormMain.mInstance = main; }
         }
 
-        /// <summary>
-        /// Runs the message loop (and so ControlInit's start-up timer) until done, at most 20 s.
-        /// </summary>
-        private static void Pump(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
-        }
     }
 }

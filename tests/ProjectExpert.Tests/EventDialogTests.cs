@@ -14,15 +14,6 @@ namespace PelviRel.Tests
     {
         private static readonly DateTime mDay = new DateTime(2024, 3, 4);
 
-        private static Employee NewEmployee(string name)
-        {
-            Employee employee = new Employee();
-            employee.SetFullName(name);
-            employee.SetGroup(Group.mAny);
-            employee.Insert();
-            return employee;
-        }
-
         /// <summary>
         /// A route card of a new production and an operation: the pieces of a registration's
         /// barcode.
@@ -53,8 +44,8 @@ namespace PelviRel.Tests
         public void OrderEventDialogAddsOnOkOnlyAndMarksAnEditedRegistrationCorrected()
         {
             Db.Open();
-            Employee jan = NewEmployee("Nowak Jan");
-            Employee adam = NewEmployee("Kowalski Adam");
+            Employee jan = App.NewEmployee("Nowak Jan");
+            Employee adam = App.NewEmployee("Kowalski Adam");
             List<Employee> group = new List<Employee> { jan, adam };
 
             // "Dodaj" with "- Dowolny -", as menuItemAddEvent_Click prepares it; Anuluj first.
@@ -110,7 +101,7 @@ namespace PelviRel.Tests
         public void OrderPeriodDialogMakesAPeriodFromTwoNewRegistrationsAndEndsAnOpenOne()
         {
             Db.Open();
-            Employee jan = NewEmployee("Nowak Jan");
+            Employee jan = App.NewEmployee("Nowak Jan");
             Order cutting = new Order();
             Action card = NewAction(cutting);
 

@@ -18,15 +18,6 @@ namespace PelviRel.Tests
         private static Order mCutting;
         private static Action mCard;
 
-        private static Employee NewEmployee(string name)
-        {
-            Employee employee = new Employee();
-            employee.SetFullName(name);
-            employee.SetGroup(Group.mAny);
-            employee.Insert();
-            return employee;
-        }
-
         /// <summary>
         /// An operation on a route card of a new production: what a registration's barcode names.
         /// </summary>
@@ -134,8 +125,8 @@ namespace PelviRel.Tests
         public void RegistrationsOfAnyEmployeeAddedEditedClearedAndRemoved()
         {
             App.Start();
-            Employee jan = NewEmployee("Nowak Jan");
-            NewEmployee("Kowalski Adam");
+            Employee jan = App.NewEmployee("Nowak Jan");
+            App.NewEmployee("Kowalski Adam");
             NewCard();
             Register(jan, mDay.AddHours(8), true);
             Register(jan, mDay.AddHours(10), false);
@@ -182,7 +173,7 @@ namespace PelviRel.Tests
         public void PeriodOfOneEmployeeAddedEditedAndRemoved()
         {
             App.Start();
-            NewEmployee("Nowak Jan");
+            App.NewEmployee("Nowak Jan");
             NewCard();
             ControlEvents screen = ShowEvents(1);
             ControlDataView events = App.Field<ControlDataView>(screen, "cDataViewEvents");
@@ -220,9 +211,9 @@ namespace PelviRel.Tests
         public void OrderStatusShowsWhoWorksNowAndWhatEndedAndTheEmployeesRegistrations()
         {
             App.Start();
-            Employee jan = NewEmployee("Nowak Jan");
-            Employee adam = NewEmployee("Kowalski Adam");
-            Employee ewa = NewEmployee("Zielińska Ewa");
+            Employee jan = App.NewEmployee("Nowak Jan");
+            Employee adam = App.NewEmployee("Kowalski Adam");
+            Employee ewa = App.NewEmployee("Zielińska Ewa");
             NewCard();
             DateTime now = DateTime.Now;
             Register(jan, now.AddMinutes(-90), true);

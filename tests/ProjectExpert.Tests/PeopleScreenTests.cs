@@ -239,23 +239,23 @@ namespace PelviRel.Tests
             using (FormMain form = new FormMain())
             {
                 form.Show();
-                Pump(() => Module.mInit.Controls.OfType<ControlLicence>().Any());
-                Find<Button>(Module.mInit, "buttonTrial").PerformClick();
-                ListView users = Find<ListView>(Module.mInit, "listView");
-                Pump(() => users.Items.Count > 0);
+                App.Pump(() => Module.mInit.Controls.OfType<ControlLicence>().Any());
+                App.Find<Button>(Module.mInit, "buttonTrial").PerformClick();
+                ListView users = App.Find<ListView>(Module.mInit, "listView");
+                App.Pump(() => users.Items.Count > 0);
                 Assert.Same(User.Get(1), users.SelectedItems[0].Tag);
 
-                TextBox password = Find<TextBox>(Module.mInit, "textBoxPassword");
+                TextBox password = App.Find<TextBox>(Module.mInit, "textBoxPassword");
                 password.Text = "haslo";
-                App.AnswerMessage(DialogResult.OK, () => Find<Button>(Module.mInit, "buttonLogin").PerformClick());
+                App.AnswerMessage(DialogResult.OK, () => App.Find<Button>(Module.mInit, "buttonLogin").PerformClick());
                 Assert.Equal("", password.Text);
-                Assert.True(Find<Panel>(Module.mInit, "panelPassword").Visible);
+                Assert.True(App.Find<Panel>(Module.mInit, "panelPassword").Visible);
 
                 // The administrator's empty password: start-up loads the data and ends on
                 // "Kontrola czynności".
-                Find<Button>(Module.mInit, "buttonLogin").PerformClick();
-                Pump(() => Module.mOrders != null && Module.mOrders.Parent != null && Module.mOrders.Visible);
-                Assert.False(Find<Panel>(Module.mInit, "panelPassword").Visible);
+                App.Find<Button>(Module.mInit, "buttonLogin").PerformClick();
+                App.Pump(() => Module.mOrders != null && Module.mOrders.Parent != null && Module.mOrders.Visible);
+                Assert.False(App.Find<Panel>(Module.mInit, "panelPassword").Visible);
             }
             // The next tests' screens go on the main window Db.Open made, not the disposed one.
             FormMain.mInstance = main;
@@ -267,23 +267,5 @@ namespace PelviRel.Tests
             node.Text = name;
         }
 
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        /// <summary>
-        /// Runs the message loop (and so ControlInit's timer) until done, at most 20 s.
-        /// </summary>
-        private static void Pump(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
-        }
     }
 }

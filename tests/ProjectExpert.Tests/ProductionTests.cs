@@ -11,15 +11,6 @@ namespace PelviRel.Tests
     {
         private static readonly DateTime mDay = new DateTime(2024, 3, 4);
 
-        private static Employee NewEmployee(string name)
-        {
-            Employee employee = new Employee();
-            employee.SetFullName(name);
-            employee.SetGroup(Group.mAny);
-            employee.Insert();
-            return employee;
-        }
-
         private static Order NewOrder(string name, string barcode, float bhp1, float bhp2)
         {
             Order order = new Order();
@@ -71,8 +62,8 @@ namespace PelviRel.Tests
         public void RegistrationsPairIntoPeriodsAndABeginWithoutEndStaysOpen()
         {
             Db.Open();
-            Employee jan = NewEmployee("Nowak Jan");
-            Employee adam = NewEmployee("Kowalski Adam");
+            Employee jan = App.NewEmployee("Nowak Jan");
+            Employee adam = App.NewEmployee("Kowalski Adam");
             Order cutting = NewOrder("Cięcie", "CIE", 0, 0);
             Action card = NewAction("Zlecenie 1", "Przewodnik 1");
             Register(jan, mDay.AddHours(8), card.GetBarcode(cutting, true));
@@ -110,7 +101,7 @@ namespace PelviRel.Tests
         public void CorrectedRemovedAndErasedRegistrationsChangeTheirPeriod()
         {
             Db.Open();
-            Employee jan = NewEmployee("Nowak Jan");
+            Employee jan = App.NewEmployee("Nowak Jan");
             Order cutting = NewOrder("Cięcie", "CIE", 0, 0);
             Action card = NewAction("Zlecenie 1", "Przewodnik 1");
             Register(jan, mDay.AddHours(8), card.GetBarcode(cutting, true));
@@ -169,8 +160,8 @@ namespace PelviRel.Tests
         public void ProductionReportTotalsTheTimeOperationsEmployeesAndMaterialsOfTwoEmployees()
         {
             Db.Open();
-            Employee jan = NewEmployee("Nowak Jan");
-            Employee adam = NewEmployee("Kowalski Adam");
+            Employee jan = App.NewEmployee("Nowak Jan");
+            Employee adam = App.NewEmployee("Kowalski Adam");
             Order cutting = NewOrder("Cięcie", "CIE", 0, 0);
             Order welding = NewOrder("Spawanie", "SPA", 0, 0);
             Action card = NewAction("Zlecenie 1", "Przewodnik 1");
@@ -227,7 +218,7 @@ namespace PelviRel.Tests
             Db.Open();
             Settings.mNightForm = 22 * 60;
             Settings.mNightTo = 6 * 60 + 1440;
-            Employee jan = NewEmployee("Nowak Jan");
+            Employee jan = App.NewEmployee("Nowak Jan");
             Order cutting = NewOrder("Cięcie", "CIE", 0.5f, 0.25f);
             Action card = NewAction("Zlecenie 1", "Przewodnik 1");
             // The screen's default period is the current month.

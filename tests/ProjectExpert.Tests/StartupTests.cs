@@ -20,22 +20,22 @@ namespace PelviRel.Tests
             Db.Open();
             using (FormMain form = Start())
             {
-                Pump(() => Screen<ControlWelcome>() != null);
+                App.Pump(() => Screen<ControlWelcome>() != null);
                 ControlWelcome welcome = Screen<ControlWelcome>();
 
                 // An empty name is refused and start-up stays on the welcome screen.
-                Find<TextBox>(welcome, "textBoxName").Text = "  ";
-                Find<Button>(welcome, "buttonOk").PerformClick();
+                App.Find<TextBox>(welcome, "textBoxName").Text = "  ";
+                App.Find<Button>(welcome, "buttonOk").PerformClick();
                 Wait();
                 Assert.Same(welcome, Screen<ControlWelcome>());
-                Assert.True(Find<Label>(welcome, "labelMessage").Visible);
+                Assert.True(App.Find<Label>(welcome, "labelMessage").Visible);
                 Assert.Null(Screen<ControlLicence>());
 
-                Find<TextBox>(welcome, "textBoxName").Text = "Firma Test";
-                Find<TextBox>(welcome, "textBoxAddress").Text = "ul. Długa 1, Gdańsk";
-                Find<Button>(welcome, "buttonOk").PerformClick();
+                App.Find<TextBox>(welcome, "textBoxName").Text = "Firma Test";
+                App.Find<TextBox>(welcome, "textBoxAddress").Text = "ul. Długa 1, Gdańsk";
+                App.Find<Button>(welcome, "buttonOk").PerformClick();
                 // Start-up goes on to the next stop, the licence screen.
-                Pump(() => Screen<ControlLicence>() != null);
+                App.Pump(() => Screen<ControlLicence>() != null);
                 Assert.Null(Screen<ControlWelcome>());
 
                 Expert.Init();
@@ -52,19 +52,19 @@ namespace PelviRel.Tests
             Parameter.Set("CompanyName", "Firma");
             using (FormMain form = Start())
             {
-                Pump(() => Screen<ControlLicence>() != null);
+                App.Pump(() => Screen<ControlLicence>() != null);
                 ControlLicence licence = Screen<ControlLicence>();
-                Assert.Contains("30 dni", Find<Label>(licence, "labelTrial").Text);
+                Assert.Contains("30 dni", App.Find<Label>(licence, "labelTrial").Text);
 
-                Find<Button>(licence, "buttonTrial").PerformClick();
+                App.Find<Button>(licence, "buttonTrial").PerformClick();
                 // The login list is filled when start-up reaches the login step.
-                Pump(() => Find<ListView>(Module.mInit, "listView").Items.Count > 0);
+                App.Pump(() => App.Find<ListView>(Module.mInit, "listView").Items.Count > 0);
                 Assert.Null(Screen<ControlLicence>());
                 Assert.True(Settings.mTrial);
                 Assert.True(Expert.mTrialRun);
                 // RunTrial and the login step both mark the caption; it is marked once.
                 Assert.Equal("Project Expert 3.0.10 - wersja trial", form.Text);
-                Assert.Contains("jeszcze przez 30 dni.", Find<Label>(Module.mInit, "labelTrialInfo").Text);
+                Assert.Contains("jeszcze przez 30 dni.", App.Find<Label>(Module.mInit, "labelTrialInfo").Text);
             }
         }
 
@@ -78,14 +78,14 @@ namespace PelviRel.Tests
                 "1", "001", "1", Helper.ToDateTime(DateTime.Now.AddDays(-31)));
             using (FormMain form = Start())
             {
-                Pump(() => Screen<ControlLicence>() != null);
+                App.Pump(() => Screen<ControlLicence>() != null);
                 ControlLicence licence = Screen<ControlLicence>();
-                Assert.Contains("zakończył", Find<Label>(licence, "labelTrial").Text);
-                Assert.False(Find<Button>(licence, "buttonTrial").Visible);
+                Assert.Contains("zakończył", App.Find<Label>(licence, "labelTrial").Text);
+                Assert.False(App.Find<Button>(licence, "buttonTrial").Visible);
 
                 Wait();
                 Assert.Same(licence, Screen<ControlLicence>());
-                Assert.Empty(Find<ListView>(Module.mInit, "listView").Items);
+                Assert.Empty(App.Find<ListView>(Module.mInit, "listView").Items);
             }
         }
 
@@ -99,25 +99,6 @@ namespace PelviRel.Tests
         private static T Screen<T>() where T : Control
         {
             return Module.mInit.Controls.OfType<T>().FirstOrDefault();
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        /// <summary>
-        /// Runs the message loop (and so ControlInit's 200 ms timer) until done, at most 20 s.
-        /// </summary>
-        private static void Pump(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
         }
 
         /// <summary>
