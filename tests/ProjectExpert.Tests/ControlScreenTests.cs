@@ -147,15 +147,20 @@ namespace PelviRel.Tests
             SaveTemplate("Podstawowy");
             ControlProductions screen = App.Show<ControlProductions>("OrdersProduction");
 
-            // "Szablony" -> "Podstawowy" -> "Podgląd wydruku" / "Drukuj": the template is opened,
-            // and with no printer installed the program says so and prints nothing.
+            // "Szablony" -> "Podstawowy" -> "Podgląd wydruku" / "Drukuj": the template is opened;
+            // with no printer installed the program says so and prints nothing, with one the
+            // preview or the print dialog opens (and is cancelled here).
+            bool printer = System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count > 0;
             ToolStripMenuItem template = MenuItem(TemplateMenu(screen), "Podstawowy");
             foreach (string action in new[] { "Podgląd wydruku", "Drukuj" })
             {
-                string caption = null;
-                App.Answer(form => form.GetType().Name == "MessageBoxForm", form => { caption = form.Text; form.DialogResult = DialogResult.OK; },
+                Form shown = null;
+                App.Answer(form => form.Modal, form => { shown = form; form.DialogResult = DialogResult.Cancel; },
                     () => MenuItem(template, action).PerformClick());
-                Assert.Equal("Błąd drukowania", caption);
+                if (!printer)
+                    Assert.Equal("Błąd drukowania", shown.Text);
+                else if (action == "Podgląd wydruku")
+                    Assert.IsType<PrintPreviewDialogEx>(shown);
             }
 
             // Eksportuj -> Pdf: the file named in the save dialog holds the 60 rows on two pages.
