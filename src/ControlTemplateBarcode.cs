@@ -121,9 +121,6 @@ namespace PelviRel
 
             mFontSubgroupFormat.FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.LineLimit;
             mFontSubgroupFormat.Trimming = StringTrimming.EllipsisCharacter;
-            // Under Mono a printed page keeps only the first string drawn clipped to its box.
-            mFontFormat.FormatFlags |= StringFormatFlags.NoClip;
-            mFontSubgroupFormat.FormatFlags |= StringFormatFlags.NoClip;
             mFontSubgroupFormat.Alignment = StringAlignment.Near;
             mFontSubgroupFormat.LineAlignment = StringAlignment.Center;
         }

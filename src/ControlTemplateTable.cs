@@ -199,17 +199,6 @@ namespace PelviRel
             return part == Part.Header ? column.mFormat : part == Part.Data ? column.mFormatData : column.mFormatSummary;
         }
 
-        /// <summary>
-        /// The cell's format without clipping: under Mono a printed page keeps only the first
-        /// string drawn clipped to its box.
-        /// </summary>
-        private StringFormat GetDrawFormat(TemplateTableColumn column, Part part)
-        {
-            StringFormat format = new StringFormat(GetFormat(column, part));
-            format.FormatFlags |= StringFormatFlags.NoClip;
-            return format;
-        }
-
         private void SetSelectedFont(Font font)
         {
             TemplateTableColumn column = mColumns[mColumnSelected];
@@ -299,7 +288,7 @@ namespace PelviRel
                     if (!data && mColumnSelected != -1 && column == mColumns[mColumnSelected] && part == mPartSelected)
                         g.FillRectangle(mBrushSelected, x + 1, y + 1, column.mSize - 1, height - 1);
                     g.DrawRectangle(mPen, x, y, column.mSize, height);
-                    g.DrawString(text, GetFont(column, part), GetBrush(column, part), new RectangleF(x + 2, y + 1, column.mSize - 4, height - 1), GetDrawFormat(column, part));
+                    g.DrawString(text, GetFont(column, part), GetBrush(column, part), new RectangleF(x + 2, y + 1, column.mSize - 4, height - 1), GetFormat(column, part));
                 }
 
                 if (xg != null)

@@ -178,9 +178,6 @@ namespace PelviRel
         {
             StringFormat format = new StringFormat();
             format.Trimming = StringTrimming.EllipsisCharacter;
-            // Under Mono a printed page keeps only the first string drawn clipped to its box, so
-            // the box lays the text out without clipping it.
-            format.FormatFlags = StringFormatFlags.NoClip;
             format.Alignment = mAlign == HorizontalAlignment.Left ? StringAlignment.Near : mAlign == HorizontalAlignment.Center ? StringAlignment.Center : StringAlignment.Far;
             return format;
         }

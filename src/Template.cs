@@ -396,6 +396,15 @@ namespace PelviRel
 
         private void PrintPage(object sender, PrintPageEventArgs e)
         {
+            // The page is drawn in hundredths of an inch. Mono places a printer page's text in
+            // points but its lines in hundredths, so there it is drawn in points scaled to
+            // hundredths, where both agree (on Windows the page is the same either way).
+            if (!((PrintDocument)sender).PrintController.IsPreview)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.ScaleTransform(0.72f, 0.72f);
+            }
+
             // Running vertical offset that body items add to as they flow; items report through it
             // where the next one starts.
             int pos = 0;
