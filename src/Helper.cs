@@ -74,11 +74,12 @@ namespace PelviRel
             updated = DateTime.Now.Ticks;
         }
 
+        // Jedna powierzchnia do mierzenia tekstu, wspólna dla wszystkich komórek wydruku PDF
+        private static Graphics mMeasure = Graphics.FromImage(new Bitmap(1, 1));
+
         public static SizeF MeasureText(string text, Font font)
         {
-            using (Bitmap bitmap = new Bitmap(1, 1))
-            using (Graphics g = Graphics.FromImage(bitmap))
-                return g.MeasureString(text, font);
+            return mMeasure.MeasureString(text, font);
         }
 
         public static void SetWaitCursor(bool wait)
