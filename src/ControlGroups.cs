@@ -140,7 +140,7 @@ namespace PelviRel
                 source.Parent.SelectedImageIndex = 0;
             }
 
-            treeView.Nodes.Remove(source);
+            source.Remove();
             if (target == null)
             {
                 treeView.Nodes.Add(source);

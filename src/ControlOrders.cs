@@ -487,6 +487,8 @@ namespace PelviRel
 			int index = (int)row.mCells[1].mTag;
 			row.mCells.Clear();
 			FillRow(row, (ProductionPeriod)row.mTag, index);
+			// The new cells are bound to the columns, as ControlDataView.AddRow binds them.
+			row.SetColumns(cDataView.mColumns);
 			AddRowSummary();
 			cDataView.UpdateData();
 		}
@@ -498,11 +500,12 @@ namespace PelviRel
 		}
 
 		/// <summary>
-		/// Night time is counted only inside the window from Settings.mNightForm to
-		/// Settings.mNightTo minutes after midnight of the day the period begins. Periods that fail
+		/// Night time is counted inside the window from Settings.mNightForm to Settings.mNightTo
+		/// minutes after midnight of the day the period begins, and inside the same window of the
+		/// day before, which reaches into that day when it passes midnight. Periods that fail
 		/// IsOk count no night time. Example: with a window of 0 to 360 (00:00–06:00), a period
-		/// from 04:00 to 08:00 gives 06:00 − 04:00 = 2 h, and one from 00:00 to 07:00 gives the
-		/// full 6 h.
+		/// from 04:00 to 08:00 gives 06:00 − 04:00 = 2 h; with 1320 to 1800 (22:00–06:00), a
+		/// period from 03:00 to 05:00 gives 2 h from the night that began the evening before.
 		/// </summary>
 		private TimeSpan CountNight(ProductionPeriod period)
 		{
@@ -510,6 +513,11 @@ namespace PelviRel
 				return new TimeSpan();
 
 			DateTime date = period.mBegin.mMain.mDateTime;
+			return CountNight(period, date) + CountNight(period, date.AddDays(-1));
+		}
+
+		private TimeSpan CountNight(ProductionPeriod period, DateTime date)
+		{
 			DateTime mnF = new DateTime(date.Year, date.Month, date.Day, 0, 0, 0).AddMinutes(Settings.mNightForm);
 			DateTime mnT = new DateTime(date.Year, date.Month, date.Day, 0, 0, 0).AddMinutes(Settings.mNightTo);
 

@@ -216,6 +216,7 @@ namespace PelviRel
                 ((Production)item.mTag).Report(ProductionPeriod.Get(periods, (Production)item.mTag));
                 UpdateRow((DataViewRow)item, false);
             }
+            AddRowSummary();
             cDataView.UpdateData();
         }
 
@@ -249,6 +250,31 @@ namespace PelviRel
             row.Add(production.CompanyName);
 			cDataView.AddRow(row);
 			mProductions.Add(production);
+		}
+
+		/// <summary>
+		/// Totals of the orders shown, one cell per column in AddColumn order; GetTemplateTableSummary
+		/// reads cells 5 to 7.
+		/// </summary>
+		private void AddRowSummary()
+		{
+			TimeSpan time = new TimeSpan();
+			int orders = 0, employees = 0;
+			foreach (Production production in mProductions)
+			{
+				time = time.Add(production.mRaportLength);
+				orders += production.mRaportOrders.Count;
+				employees += production.mRaportEmployees.Count;
+			}
+
+			DataViewRow row = new DataViewRow();
+			row.Add("Podsumowanie");
+			for (int i = 1; i < 5; i++) row.Add("");
+			row.Add(Helper.ToTimeSpan(time));
+			row.Add(Helper.ToInt(orders));
+			row.Add(Helper.ToInt(employees));
+			for (int i = 8; i < 14; i++) row.Add("");
+			cDataView.SetRowSummary(row);
 		}
 
         /// <summary>
@@ -336,10 +362,12 @@ namespace PelviRel
 					foreach (Production production in Production.mList) if (production.mCreated >= dateM1 && production.mCreated <= dateM2) AddRow(production);
 					break;
 				case 4:
-					foreach (Production production in Production.mList) if (production.mCreated >= cPeriod.From && production.mCreated <= cPeriod.To) AddRow(production);
+					// To is midnight of the last day, which is taken whole.
+					foreach (Production production in Production.mList) if (production.mCreated >= cPeriod.From && production.mCreated <= cPeriod.To.Add(new TimeSpan(23, 59, 59))) AddRow(production);
 					break;
 			}
 
+			AddRowSummary();
             cDataView.SortRows();
             cDataView.UpdateData();
 		}

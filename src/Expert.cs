@@ -43,8 +43,8 @@ namespace PelviRel
 
         /// <summary>
         /// Without a correct licence the program runs as the trial. The trial counts from the
-        /// earliest date the database holds (Card.CheckForTrial lowers Card.mMin to it), so it
-        /// cannot be restarted by setting the clock back.
+        /// earliest date the cards hold (Card.CheckForTrial lowers Card.mMin, which starts at
+        /// today, to it); with the clock set before that date the count starts from today.
         /// </summary>
         public static void CheckTrial()
         {

@@ -250,6 +250,8 @@ namespace PelviRel
             // The strip itself is shown even when show is false, so the help button stays visible
             // while print and export items are hidden.
             toolStripModule.Visible = true;
+            // Above the module title, which otherwise covers it under Mono.
+            toolStripModule.BringToFront();
             toolStripModulePrint.Visible = show;
             toolStripModulePrintPreview.Visible = show;
             toolStripSeparatorPrint.Visible = show;

@@ -97,8 +97,10 @@ namespace PelviRel
             if (form == null)
                 return;
 
+            // Obraz okienka z ekranu, tak jak widzi go użytkownik (DrawToBitmap pod Mono pomija kontrolki).
             Bitmap bitmap = new Bitmap(form.Width, form.Height);
-            form.DrawToBitmap(bitmap, new Rectangle(0, 0, form.Width, form.Height));
+            using (Graphics g = Graphics.FromImage(bitmap))
+                g.CopyFromScreen(form.Bounds.Location, Point.Empty, form.Size);
 
             PrintDocument document = new PrintDocument();
             document.DocumentName = form.Text;

@@ -14,7 +14,8 @@ namespace PelviRel
     {
         /// <summary>
         /// An empty database (no tables) gets the schema (Schema.sql). A database that lacks a table
-        /// of the schema is not one the program can use: a message says so and false is returned.
+        /// of the schema is not one the program can use: a message says so, its path is dropped from
+        /// the settings and false is returned.
         /// </summary>
         public static bool Check()
         {
@@ -35,6 +36,8 @@ namespace PelviRel
                 if (tables.Contains(table.ToLowerInvariant())) continue;
                 MessageBox.Show(FormMain.mInstance, "Plik " + Settings.mBasePath + " nie jest bazą danych programu " +
                     "lub jest uszkodzony (brak tabeli " + table + ").", "Baza danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // Not kept as the program's database: the next start asks for the file again.
+                Settings.mBasePath = "";
                 return false;
             }
             return true;

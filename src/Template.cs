@@ -106,7 +106,8 @@ namespace PelviRel
 
         public bool CheckTableData(string data, ControlTemplateTable table)
         {
-            return mModule.CheckTemplateTableData(table.GetTable(), data);
+            // "#lp" is the template's own column, kept whatever the module answers.
+            return data == "#lp" || mModule.CheckTemplateTableData(table.GetTable(), data);
         }
 
         public string GetTableSummary(string data, ControlTemplateTable table)
@@ -318,6 +319,9 @@ namespace PelviRel
         public void Print(bool print, bool quick)
         {
             PrintDocument document = new PrintDocument();
+            // Labels of the module's barcode set go to the barcode printer chosen in Parametry, if any.
+            if (!string.IsNullOrEmpty(Settings.mBarcodePrinter) && mModule.mTemplateBarcodeName != "" && mFilename.StartsWith(mDirectory + mModule.mTemplateBarcodeName + " - "))
+                document.PrinterSettings.PrinterName = Settings.mBarcodePrinter;
 
             // Without an installed printer, preview is refused as well as printing.
             if (!IsValid(document)) return;
@@ -402,6 +406,8 @@ namespace PelviRel
             if (!((PrintDocument)sender).PrintController.IsPreview)
             {
                 e.Graphics.PageUnit = GraphicsUnit.Point;
+                // Mono hands every page the same Graphics, so the scale is set anew, not compounded.
+                e.Graphics.ResetTransform();
                 e.Graphics.ScaleTransform(0.72f, 0.72f);
             }
 
@@ -769,8 +775,9 @@ namespace PelviRel
                 menuItem.DropDownItems.Add("Usuń", Properties.Resources.MenuItemRemove, Remove);
 
                 // With no active template yet, the first matching file becomes active.
-                if (module.mTemplateActive == "") module.mTemplateActive = menuItem.Text;
-                if (menuItem.Text == module.mTemplateActive)
+                if (barcode) { if (module.mTemplateBarcodeActive == "") module.mTemplateBarcodeActive = menuItem.Text; }
+                else if (module.mTemplateActive == "") module.mTemplateActive = menuItem.Text;
+                if (menuItem.Text == (barcode ? module.mTemplateBarcodeActive : module.mTemplateActive))
                 {
                     active = true;
                     menuItem.Image = Properties.Resources.MenuItemChecked;

@@ -71,7 +71,7 @@ namespace PelviRel.Tests
             Company alfa = NewCompany("Alfa"), beta = NewCompany("Beta");
             Production first = NewProduction("Zlecenie 1", 0, alfa, DateTime.Now);
             NewProduction("Zlecenie 2", 1, alfa, DateTime.Now);
-            NewProduction("Zlecenie 3", 0, beta, DateTime.Now.AddDays(-40));
+            Production old = NewProduction("Zlecenie 3", 0, beta, DateTime.Now.AddDays(-40));
             PelviRel.Action card = new PelviRel.Action();
             card.mName = "Przewodnik 1";
             card.mProductionId = first.mId;
@@ -83,18 +83,24 @@ namespace PelviRel.Tests
             Employee jan = new Employee(), adam = new Employee();
             jan.SetFullName("Nowak Jan"); jan.SetGroup(Group.mAny); jan.Insert();
             adam.SetFullName("Kowalski Adam"); adam.SetGroup(Group.mAny); adam.Insert();
+            PelviRel.Action third = new PelviRel.Action();
+            third.mName = "Przewodnik 3";
+            third.mProductionId = old.mId;
+            third.Insert();
+            old.mActions.Add(third);
 
             // Registrations of yesterday, as the terminals write them.
             DateTime day = DateTime.Today.AddDays(-1);
             foreach (object[] entry in new[] {
                 new object[] { jan, 8.0, cutting, true }, new object[] { jan, 10.0, cutting, false },
                 new object[] { jan, 10.0, welding, true }, new object[] { jan, 11.5, welding, false },
-                new object[] { adam, 9.0, cutting, true }, new object[] { adam, 12.0, cutting, false } })
+                new object[] { adam, 9.0, cutting, true }, new object[] { adam, 12.0, cutting, false },
+                new object[] { adam, 13.0, cutting, true, third }, new object[] { adam, 14.0, cutting, false, third } })
             {
                 Event registration = new Event();
                 registration.mEmployeeId = ((Employee)entry[0]).mId;
                 registration.mDateTime = day.AddHours((double)entry[1]);
-                registration.mBarcode = card.GetBarcode((Order)entry[2], (bool)entry[3]);
+                registration.mBarcode = (entry.Length > 4 ? (PelviRel.Action)entry[4] : card).GetBarcode((Order)entry[2], (bool)entry[3]);
                 registration.Insert();
             }
             MaterialEvent material = new MaterialEvent();
@@ -121,12 +127,21 @@ namespace PelviRel.Tests
             company.SelectedIndex = company.Items.IndexOf("Beta");
             Assert.Equal(new[] { "Zlecenie 3" }, names());
             company.SelectedIndex = 0;
+            // "Z wybranego okresu" of today alone takes the whole of its last day.
+            period.SelectedIndex = 4;
+            ControlPeriod range = App.Field<ControlPeriod>(screen, "cPeriod");
+            App.Field<ComboBox>(range, "comboBoxPeriod").SelectedIndex = 1;
+            App.Field<DateTimePicker>(range, "dateTimePickerFrom").Value = DateTime.Today;
+            Assert.Equal(new[] { "Zlecenie 1" }, names());
+            period.SelectedIndex = 0;
 
             // "Przelicz": time, operations, employees and materials of each listed production.
             App.Click(screen, "buttonReport_Click");
             DataViewRow row = (DataViewRow)view.mRows.Single(r => r.mTag == first);
             Assert.Equal(new[] { Helper.ToDateTime(day.AddHours(8)), Helper.ToDateTime(day.AddHours(12)), "6:30", "2", "2", "4" },
                 row.mCells.Skip(3).Take(6).Select(cell => cell.mText).ToArray());
+            // The summary row, which templates print, totals the time of both listed orders.
+            Assert.Equal("7:30", view.mRowSummary.mCells[5].mText);
 
             // "Edytuj" through FormProduction: the row shows the new name.
             view.Select(row);
@@ -172,6 +187,30 @@ namespace PelviRel.Tests
                 }, () => App.Click(screen, "menuItemExportPdf_Click"));
             Assert.Equal(file, Export.mFilename);
             Assert.Equal(2, PdfReader.Open(file, PdfDocumentOpenMode.Import).PageCount);
+
+            // The template's own "Lp." column is kept beside the screen's columns.
+            Template opened = Template.Open("Kontrola zleceń - Podstawowy.dat");
+            Assert.True(opened.CheckTableData("#lp", (ControlTemplateTable)opened.mMain[0]));
+        }
+
+        [Fact]
+        public void NewLabelTemplateOfMaterialyBecomesTheActiveLabelTemplate()
+        {
+            App.Start();
+            // Templates of other screens are there already.
+            Directory.CreateDirectory(Settings.mDataPath + Template.mDirectory);
+            ControlMaterial screen = App.Show<ControlMaterial>("Material");
+            ToolStripMenuItem labels = MenuItem(App.Field<ToolStripMenuItem>(screen, "menuItemBarcode"), "Szablony");
+
+            App.Answer<FormTemplate>(form =>
+                {
+                    App.Field<ToolStripTextBox>(form, "toolStripTextBoxName").Text = "Etykieta";
+                    App.Field<Button>(form, "buttonOk").PerformClick();
+                }, () => App.Answer<FormTemplateNew>(form => App.Field<Button>(form, "buttonOk").PerformClick(),
+                    () => MenuItem(labels, "Utwórz nowy").PerformClick()));
+            Assert.Equal("Etykieta", screen.mTemplateBarcodeActive);
+            Assert.Equal("", screen.mTemplateActive);
+            Assert.Equal("Active", MenuItem(labels, "Etykieta").Image.Tag);
         }
 
         [Fact]

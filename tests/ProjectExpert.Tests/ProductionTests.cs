@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Xunit;
 
 namespace PelviRel.Tests
@@ -213,7 +212,7 @@ namespace PelviRel.Tests
         }
 
         [Fact]
-        public void KontrolaCzynnosciCountsNightTimeAndBhpOfCompletePeriods()
+        public void KontrolaCzynnosciCountsNightTimeAndBhpOfCompletePeriodsAndRedrawsAnEditedOne()
         {
             Db.Open();
             Settings.mNightForm = 22 * 60;
@@ -227,16 +226,17 @@ namespace PelviRel.Tests
             Register(jan, day.AddHours(23.5), card.GetBarcode(cutting, false));
             Register(jan, day.AddHours(24 + 22.5), card.GetBarcode(cutting, true));
             Register(jan, day.AddHours(48 + 3), card.GetBarcode(cutting, false));
+            // After midnight, in the night that began the evening before.
+            Register(jan, day.AddHours(72 + 3), card.GetBarcode(cutting, true));
+            Register(jan, day.AddHours(72 + 5), card.GetBarcode(cutting, false));
             Register(jan, day.AddHours(72 + 23), card.GetBarcode(cutting, true));
 
             ControlOrders screen = new ControlOrders();
             screen.ShowModule();
-            typeof(ControlOrders).GetMethod("buttonReport_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(screen, new object[] { null, EventArgs.Empty });
-            ControlDataView view = (ControlDataView)typeof(ControlOrders)
-                .GetField("cDataView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+            App.Click(screen, "buttonReport_Click");
+            ControlDataView view = App.Field<ControlDataView>(screen, "cDataView");
 
-            Assert.Equal(3, view.mRows.Count);
+            Assert.Equal(4, view.mRows.Count);
             DataViewRow evening = view.mRows.Single(r => ((ProductionPeriod)r.mTag).GetDateTime() == day.AddHours(20));
             Assert.Equal(TimeSpan.FromHours(1.5), (TimeSpan)evening.mCells[8].mTag);
             Assert.Equal(1.75f, (float)evening.mCells[9].mTag);
@@ -244,14 +244,30 @@ namespace PelviRel.Tests
             DataViewRow night = view.mRows.Single(r => ((ProductionPeriod)r.mTag).GetDateTime() == day.AddHours(46.5));
             Assert.Equal(TimeSpan.FromHours(4.5), (TimeSpan)night.mCells[8].mTag);
             Assert.Equal(2.25f, (float)night.mCells[9].mTag);
+            DataViewRow early = view.mRows.Single(r => ((ProductionPeriod)r.mTag).GetDateTime() == day.AddHours(75));
+            Assert.Equal(TimeSpan.FromHours(2), (TimeSpan)early.mCells[8].mTag);
             DataViewRow open = view.mRows.Single(r => !((ProductionPeriod)r.mTag).IsOk());
             Assert.Equal(TimeSpan.Zero, (TimeSpan)open.mCells[8].mTag);
             Assert.Equal(0f, (float)open.mCells[9].mTag);
 
-            Assert.Equal("8:00", view.mRowSummary.mCells[7].mText);
-            Assert.Equal("6:00", view.mRowSummary.mCells[8].mText);
-            Assert.Equal(4f.ToString("F4"), view.mRowSummary.mCells[9].mText);
-            Assert.Equal(2f.ToString("F4"), view.mRowSummary.mCells[10].mText);
+            Assert.Equal("10:00", view.mRowSummary.mCells[7].mText);
+            Assert.Equal("8:00", view.mRowSummary.mCells[8].mText);
+            Assert.Equal(5f.ToString("F4"), view.mRowSummary.mCells[9].mText);
+            Assert.Equal(2.5f.ToString("F4"), view.mRowSummary.mCells[10].mText);
+
+            // "Edytuj" ends the early period at 04:00: its row and the totals follow, and the grid
+            // draws.
+            view.Select(early);
+            App.Answer<FormOrderPeriod>(form =>
+                {
+                    App.Field<System.Windows.Forms.DateTimePicker>(form, "dateTimePickerEnd").Value = day.AddHours(76);
+                    App.Field<System.Windows.Forms.Button>(form, "buttonOk").PerformClick();
+                }, () => App.Click(screen, "menuItemEdit_Click"));
+            Assert.Equal("1:00", early.mCells[7].mText);
+            Assert.Equal("7:00", view.mRowSummary.mCells[8].mText);
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(view.Width, view.Height))
+            using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap))
+                view.Draw(graphics);
         }
     }
 }

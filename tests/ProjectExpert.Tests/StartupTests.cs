@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Mono.Data.Sqlite;
 using Xunit;
 
 namespace PelviRel.Tests
@@ -87,6 +89,40 @@ namespace PelviRel.Tests
                 Assert.Same(licence, Screen<ControlLicence>());
                 Assert.Empty(App.Find<ListView>(Module.mInit, "listView").Items);
             }
+        }
+
+        [Fact]
+        public void ForeignDatabaseIsRefusedAndAskedForAgainAtTheNextStart()
+        {
+            Db.Open();
+            // Another program's SQLite file, chosen in "Baza danych" at an earlier start.
+            string foreign = Path.Combine(Settings.mDataPath, "inny.db");
+            using (SqliteConnection connection = new SqliteConnection("Data Source=" + foreign + ";Version=3;"))
+            {
+                connection.Open();
+                new SqliteCommand("CREATE TABLE Faktury (Id INTEGER)", connection).ExecuteNonQuery();
+            }
+            Settings.mBasePath = foreign;
+            Settings.Save();
+
+            using (FormMain form = Start())
+            {
+                App.AnswerMessage(DialogResult.OK, () => App.Pump(() => Settings.mBasePath == ""));
+                // Closing the main window saves the settings.
+                form.SetCloseSilent();
+                App.Call(form, "FormMain_FormClosing", form, new FormClosingEventArgs(CloseReason.UserClosing, false));
+            }
+
+            // The next start asks for the database file again.
+            Settings.mBasePath = foreign;
+            bool asked = false;
+            App.Answer<FormBase>(form => { asked = true; form.DialogResult = DialogResult.Cancel; }, () =>
+            {
+                using (FormMain form = Start())
+                    App.Pump(() => asked);
+            });
+            // Closing kept the logged user's name, which the next tests' login list must not find.
+            Settings.mUserLoged = "";
         }
 
         private static FormMain Start()
