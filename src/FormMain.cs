@@ -252,6 +252,10 @@ namespace PelviRel
             toolStripModule.Visible = true;
             // Above the module title, which otherwise covers it under Mono.
             toolStripModule.BringToFront();
+            // The Opcje panels, which have nothing to print, turn these two off; a screen shown
+            // here prints again.
+            toolStripModulePrint.Enabled = true;
+            toolStripModulePrintPreview.Enabled = true;
             toolStripModulePrint.Visible = show;
             toolStripModulePrintPreview.Visible = show;
             toolStripSeparatorPrint.Visible = show;

@@ -97,10 +97,12 @@ namespace PelviRel
             if (form == null)
                 return;
 
-            // Obraz okienka z ekranu, tak jak widzi go użytkownik (DrawToBitmap pod Mono pomija kontrolki).
-            Bitmap bitmap = new Bitmap(form.Width, form.Height);
+            // Obraz okienka z ekranu, tak jak widzi go użytkownik (DrawToBitmap pod Mono pomija
+            // kontrolki); okienko zmaksymalizowane wystaje poza ekran, więc brana jest część na ekranie.
+            Rectangle bounds = Rectangle.Intersect(form.Bounds, Screen.FromControl(form).Bounds);
+            Bitmap bitmap = new Bitmap(bounds.Width, bounds.Height);
             using (Graphics g = Graphics.FromImage(bitmap))
-                g.CopyFromScreen(form.Bounds.Location, Point.Empty, form.Size);
+                g.CopyFromScreen(bounds.Location, Point.Empty, bounds.Size);
 
             PrintDocument document = new PrintDocument();
             document.DocumentName = form.Text;

@@ -750,6 +750,11 @@ namespace PelviRel
             // Without the folder only the create entry is shown.
             if (!Directory.Exists(Settings.mDataPath + mDirectory)) return;
 
+            // A remembered active template whose file is gone is forgotten before the files are
+            // listed, so the first matching file takes its place in this same fill.
+            if (!File.Exists(Settings.mDataPath + mDirectory + (barcode ? module.GetTemplateBarcodeActiveFullname() : module.GetTemplateActiveFullname())))
+                if (barcode) module.mTemplateBarcodeActive = ""; else module.mTemplateActive = "";
+
             int index = 0;
             string text = "";
             int count = 0;
@@ -881,11 +886,13 @@ namespace PelviRel
                 File.Delete(Settings.mDataPath + Template.mDirectory + menuItem.OwnerItem.Tag.ToString());
 
                 ControlModule module = (ControlModule)menuItemTemplate.Tag;
+                // A file of the module's barcode set was listed in, and is refilled as, the barcode menu.
+                bool barcode = module.mTemplateBarcodeName != "" && menuItem.OwnerItem.Tag.ToString().StartsWith(module.mTemplateBarcodeName + " - ");
                 // Clears the active name when the removed template was the active one, so the
                 // refill picks a new default.
-                if (module.mTemplateActive == menuItem.OwnerItem.Text) module.mTemplateActive = "";
+                if (!barcode && module.mTemplateActive == menuItem.OwnerItem.Text) module.mTemplateActive = "";
 
-                Template.FillMenu(module, menuItemTemplate);
+                Template.FillMenu(module, menuItemTemplate, barcode);
             }
         }
     }

@@ -197,20 +197,24 @@ namespace PelviRel.Tests
         public void NewLabelTemplateOfMaterialyBecomesTheActiveLabelTemplate()
         {
             App.Start();
-            // Templates of other screens are there already.
-            Directory.CreateDirectory(Settings.mDataPath + Template.mDirectory);
             ControlMaterial screen = App.Show<ControlMaterial>("Material");
             ToolStripMenuItem labels = MenuItem(App.Field<ToolStripMenuItem>(screen, "menuItemBarcode"), "Szablony");
-
-            App.Answer<FormTemplate>(form =>
+            System.Action<string> create = name => App.Answer<FormTemplate>(form =>
                 {
-                    App.Field<ToolStripTextBox>(form, "toolStripTextBoxName").Text = "Etykieta";
+                    App.Field<ToolStripTextBox>(form, "toolStripTextBoxName").Text = name;
                     App.Field<Button>(form, "buttonOk").PerformClick();
                 }, () => App.Answer<FormTemplateNew>(form => App.Field<Button>(form, "buttonOk").PerformClick(),
                     () => MenuItem(labels, "Utwórz nowy").PerformClick()));
+
+            create("Etykieta");
             Assert.Equal("Etykieta", screen.mTemplateBarcodeActive);
-            Assert.Equal("", screen.mTemplateActive);
+            Assert.Equal("Podstawowy", screen.mTemplateActive);
             Assert.Equal("Active", MenuItem(labels, "Etykieta").Image.Tag);
+
+            // "Usuń" fills the menu again as the label menu, so the next new one is a label too.
+            App.AnswerMessage(DialogResult.Yes, () => MenuItem(MenuItem(labels, "Etykieta"), "Usuń").PerformClick());
+            create("Mała");
+            Assert.Equal("Mała", screen.mTemplateBarcodeActive);
         }
 
         [Fact]
