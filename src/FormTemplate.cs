@@ -57,7 +57,7 @@ namespace PelviRel
 
             mTemplate = new Template();
             mTemplate.Load(fileName);
-            mBarcode = fileName.StartsWith(mTemplate.mModule.mTemplateBarcodeName + " - ");
+            mBarcode = Template.IsBarcode(mTemplate.mModule, fileName);
             toolStripTextBoxName.Text = label;
             // The name is the file name; it is given once, when the template is made.
             toolStripTextBoxName.ReadOnly = true;

@@ -320,7 +320,7 @@ namespace PelviRel
         {
             PrintDocument document = new PrintDocument();
             // Labels of the module's barcode set go to the barcode printer chosen in Parametry, if any.
-            if (!string.IsNullOrEmpty(Settings.mBarcodePrinter) && mModule.mTemplateBarcodeName != "" && mFilename.StartsWith(mDirectory + mModule.mTemplateBarcodeName + " - "))
+            if (!string.IsNullOrEmpty(Settings.mBarcodePrinter) && IsBarcode(mModule, Path.GetFileName(mFilename)))
                 document.PrinterSettings.PrinterName = Settings.mBarcodePrinter;
 
             // Without an installed printer, preview is refused as well as printing.
@@ -710,6 +710,14 @@ namespace PelviRel
             menuItem.DropDownItems.Add(CreateMenu(module, true));
         }
 
+        /// <summary>
+        /// Whether a template file ("<set> - <label>.dat") belongs to the module's barcode set.
+        /// </summary>
+        public static bool IsBarcode(ControlModule module, string fileName)
+        {
+            return module.mTemplateBarcodeName != "" && fileName.StartsWith(module.mTemplateBarcodeName + " - ");
+        }
+
         public static ToolStripSeparator CreateSeparator()
         {
             return new ToolStripSeparator();
@@ -887,7 +895,7 @@ namespace PelviRel
 
                 ControlModule module = (ControlModule)menuItemTemplate.Tag;
                 // A file of the module's barcode set was listed in, and is refilled as, the barcode menu.
-                bool barcode = module.mTemplateBarcodeName != "" && menuItem.OwnerItem.Tag.ToString().StartsWith(module.mTemplateBarcodeName + " - ");
+                bool barcode = IsBarcode(module, menuItem.OwnerItem.Tag.ToString());
                 // Clears the active name when the removed template was the active one, so the
                 // refill picks a new default.
                 if (!barcode && module.mTemplateActive == menuItem.OwnerItem.Text) module.mTemplateActive = "";
