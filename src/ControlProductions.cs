@@ -268,8 +268,9 @@ namespace PelviRel
 			}
 
 			DataViewRow row = new DataViewRow();
+			row.Add("");
 			row.Add("Podsumowanie");
-			for (int i = 1; i < 5; i++) row.Add("");
+			for (int i = 2; i < 5; i++) row.Add("");
 			row.Add(Helper.ToTimeSpan(time));
 			row.Add(Helper.ToInt(orders));
 			row.Add(Helper.ToInt(employees));
@@ -475,8 +476,10 @@ namespace PelviRel
                 foreach (DataViewRow row in cDataView.mSelection)
                 {
                     ((Production)row.mTag).Delete();
+                    mProductions.Remove((Production)row.mTag);
                     cDataView.RemoveRow(row);
                 }
+                AddRowSummary();
                 cDataView.ClearSelections();
                 cDataView.UpdateData();
             }

@@ -400,15 +400,22 @@ namespace PelviRel
 
         private void PrintPage(object sender, PrintPageEventArgs e)
         {
-            // The page is drawn in hundredths of an inch. Mono places a printer page's text in
-            // points but its lines in hundredths, so there it is drawn in points scaled to
-            // hundredths, where both agree (on Windows the page is the same either way).
-            if (!((PrintDocument)sender).PrintController.IsPreview)
+            // The page is drawn in hundredths of an inch. Mono's printer page places text in
+            // points but lines in hundredths, and scaled to agree it wraps text into fewer lines
+            // than fit; so there a printed page is drawn as the preview draws it, on a bitmap of
+            // one pixel per hundredth, which is then printed.
+            if (sender != null && Type.GetType("Mono.Runtime") != null && !((PrintDocument)sender).PrintController.IsPreview)
             {
-                e.Graphics.PageUnit = GraphicsUnit.Point;
-                // Mono hands every page the same Graphics, so the scale is set anew, not compounded.
-                e.Graphics.ResetTransform();
-                e.Graphics.ScaleTransform(0.72f, 0.72f);
+                Bitmap bitmap = new Bitmap(e.PageBounds.Width, e.PageBounds.Height);
+                Graphics g = Graphics.FromImage(bitmap);
+                g.Clear(Color.White);
+                PrintPageEventArgs page = new PrintPageEventArgs(g, e.MarginBounds, e.PageBounds, e.PageSettings);
+                PrintPage(null, page);
+                e.Graphics.DrawImage(bitmap, e.PageBounds);
+                e.HasMorePages = page.HasMorePages;
+                g.Dispose();
+                bitmap.Dispose();
+                return;
             }
 
             // Running vertical offset that body items add to as they flow; items report through it

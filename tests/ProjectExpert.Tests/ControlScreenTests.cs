@@ -152,6 +152,10 @@ namespace PelviRel.Tests
                 }, () => App.Click(screen, "menuItemEdit_Click"));
             Assert.Equal("Zlecenie 1a", row.mCells[1].mText);
             Assert.Equal("6:30", row.mCells[5].mText);
+
+            // "Usuń": the summary then totals only the order that is left.
+            App.AnswerMessage(DialogResult.Yes, () => App.Click(screen, "menuItemRemove_Click"));
+            Assert.Equal("1:00", view.mRowSummary.mCells[5].mText);
         }
 
         [Fact]
