@@ -403,7 +403,7 @@ namespace PelviRel
             // The page is drawn in hundredths of an inch. Mono's printer page places text in
             // points but lines in hundredths, and scaled to agree it wraps text into fewer lines
             // than fit; so there a printed page is drawn as the preview draws it, on a bitmap of
-            // one pixel per hundredth, which is then printed.
+            // one pixel per hundredth (by this method again, with no sender), which is then printed.
             if (sender != null && Type.GetType("Mono.Runtime") != null && !((PrintDocument)sender).PrintController.IsPreview)
             {
                 Bitmap bitmap = new Bitmap(e.PageBounds.Width, e.PageBounds.Height);
