@@ -380,7 +380,7 @@ namespace PelviRel
             // To start at page N, pages before it are laid out without drawing so that body items
             // and the page counter reach the same state they would have after printing them.
             if (document.PrinterSettings.FromPage > 1)
-                while (mPageIndex < document.PrinterSettings.FromPage)
+                while (mPageIndex < document.PrinterSettings.FromPage - 1)
                     PrintPageGhost();
         }
 
@@ -406,12 +406,12 @@ namespace PelviRel
             // one pixel per hundredth (by this method again, with no sender), which is then printed.
             if (sender != null && Type.GetType("Mono.Runtime") != null && !((PrintDocument)sender).PrintController.IsPreview)
             {
-                Bitmap bitmap = new Bitmap(e.PageBounds.Width, e.PageBounds.Height);
+                Bitmap bitmap = new Bitmap(GetPageWidth(), GetPageHeight());
                 Graphics g = Graphics.FromImage(bitmap);
                 g.Clear(Color.White);
                 PrintPageEventArgs page = new PrintPageEventArgs(g, e.MarginBounds, e.PageBounds, e.PageSettings);
                 PrintPage(null, page);
-                e.Graphics.DrawImage(bitmap, e.PageBounds);
+                e.Graphics.DrawImage(bitmap, 0, 0, bitmap.Width, bitmap.Height);
                 e.HasMorePages = page.HasMorePages;
                 g.Dispose();
                 bitmap.Dispose();
@@ -438,8 +438,8 @@ namespace PelviRel
                 if (!item.Print(e.Graphics, mMarginLeft, mMarginTop + mTopHeight, GetPageHeight() - mMarginBottom - mBottomHeight, ref pos))
                 {
                     mPrinting = item;
-                    // Stops once the page counter has passed the last requested page.
-                    e.HasMorePages = mPageIndex <= e.PageSettings.PrinterSettings.ToPage;
+                    // Stops once the page counter has reached the last requested page.
+                    e.HasMorePages = mPageIndex < e.PageSettings.PrinterSettings.ToPage;
                     return;
                 }
 

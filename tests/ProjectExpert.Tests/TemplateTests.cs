@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using PdfSharp.Pdf.IO;
 using Xunit;
 
@@ -77,17 +79,19 @@ namespace PelviRel.Tests
             Assert.Equal(new Size(3, 2), loadedImage.mImage.Size);
         }
 
-        [Fact]
-        public void TableOverTwoPagesPrintsEveryRowOnceAndCountsPages()
+        /// <summary>
+        /// A template of the card list: the page number in the header, the numbers in the body table.
+        /// </summary>
+        private static Template CardList(int count, out Cards cards, out ControlTemplateText header)
         {
             Db.Open();
-            Card.Add(Enumerable.Range(1, 60).ToList());
+            Card.Add(Enumerable.Range(1, count).ToList());
             Card.Select();
-            Cards cards = new Cards();
+            cards = new Cards();
             cards.Init();
 
             Template template = new Template(cards);
-            ControlTemplateText header = new ControlTemplateText(template);
+            header = new ControlTemplateText(template);
             header.mText = "Strona [#strona]";
             template.mTop.Add(header);
             ControlTemplateTable table = new ControlTemplateTable(template);
@@ -96,6 +100,15 @@ namespace PelviRel.Tests
             table.mColumns.Add(column);
             table.Top = 10;
             template.mMain.Add(table);
+            return template;
+        }
+
+        [Fact]
+        public void TableOverTwoPagesPrintsEveryRowOnceAndCountsPages()
+        {
+            Cards cards;
+            ControlTemplateText header;
+            Template template = CardList(60, out cards, out header);
 
             Export.mFilename = Path.Combine(Settings.mDataPath, "karty.pdf");
             template.MakePdf();
@@ -104,6 +117,33 @@ namespace PelviRel.Tests
             Assert.Equal(2, PdfReader.Open(Export.mFilename, PdfDocumentOpenMode.Import).PageCount);
             Assert.Equal(Enumerable.Range(1, 60).Select(n => n.ToString("D3")), cards.mCells);
             // Each page read [#strona] once, so the next reading gives 3.
+            Assert.Equal("Strona 3", header.GetText());
+        }
+
+        [Fact]
+        public void PageRangePrintsOnlyTheAskedPages()
+        {
+            Cards cards;
+            ControlTemplateText header;
+            Template template = CardList(100, out cards, out header);
+
+            // The print dialog's range, pages 2 to 2 of three, handed to the document's events.
+            PrintDocument document = new PrintDocument();
+            document.PrintController = new PreviewPrintController();
+            document.PrinterSettings.FromPage = 2;
+            document.PrinterSettings.ToPage = 2;
+            BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            typeof(Template).GetMethod("BeginPrint", flags, null, new[] { typeof(object), typeof(PrintEventArgs) }, null)
+                .Invoke(template, new object[] { document, new PrintEventArgs() });
+            Rectangle page = new Rectangle(0, 0, 827, 1169);
+            PrintPageEventArgs e = new PrintPageEventArgs(Graphics.FromImage(new Bitmap(827, 1169)), page, page, new PageSettings(document.PrinterSettings));
+            typeof(Template).GetMethod("PrintPage", flags).Invoke(template, new object[] { document, e });
+
+            Assert.False(e.HasMorePages);
+            Assert.NotEmpty(cards.mCells);
+            Assert.DoesNotContain("001", cards.mCells);
+            Assert.DoesNotContain("100", cards.mCells);
+            // The page drawn read [#strona] as 2, so the next reading gives 3.
             Assert.Equal("Strona 3", header.GetText());
         }
     }
