@@ -169,6 +169,8 @@ namespace PelviRel
 		}
 		private void EditCell(object sender, DataViewCell cell, string data)
 		{
+			if (!User.CanEditOrders())
+				return;
 			Material material = (Material)cell.mRow.mTag;
 			switch (cell.mColumn.mIndex)
 			{
@@ -244,6 +246,7 @@ namespace PelviRel
 				cDataView.ClearRows();
 				foreach (Material material in Material.mList)
 					AddRow(material);
+				cDataView.SortRows();
 				cDataView.UpdateData();				
 			}
 		}
@@ -569,7 +572,6 @@ namespace PelviRel
 			this.menuItemPrintBarcode.Image = global::PelviRel.Properties.Resources.MenuItemPrint;
 			this.menuItemPrintBarcode.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.menuItemPrintBarcode.Name = "menuItemPrintBarcode";
-			this.menuItemPrintBarcode.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.P)));
 			this.menuItemPrintBarcode.Size = new System.Drawing.Size(251, 22);
 			this.menuItemPrintBarcode.Text = "Drukuj";
 			this.menuItemPrintBarcode.Click += new System.EventHandler(this.menuItemPrintBarcode_Click);
@@ -579,8 +581,6 @@ namespace PelviRel
 			this.menuItemPrintQuickBarcode.Image = global::PelviRel.Properties.Resources.MenuItemPrint;
 			this.menuItemPrintQuickBarcode.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.menuItemPrintQuickBarcode.Name = "menuItemPrintQuickBarcode";
-			this.menuItemPrintQuickBarcode.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift)
-						| System.Windows.Forms.Keys.P)));
 			this.menuItemPrintQuickBarcode.Size = new System.Drawing.Size(251, 22);
 			this.menuItemPrintQuickBarcode.Text = "Szybkie drukowanie";
 			this.menuItemPrintQuickBarcode.Click += new System.EventHandler(this.menuItemPrintQuickBarcode_Click);

@@ -185,6 +185,7 @@ namespace PelviRel
 		
 		private void EditCell(object sender, DataViewCell cell, string data)
 		{
+			if (!User.CanEditOrders()) return;
 			Order order = (Order)cell.mRow.mTag;
 			switch (cell.mColumn.mIndex)
 			{
@@ -265,6 +266,7 @@ namespace PelviRel
 				cDataView.ClearRows();
 				foreach (Order order in Order.mList)
 					AddRow(order);
+				cDataView.SortRows();
 				cDataView.UpdateData();
 			}
 		}
@@ -617,7 +619,6 @@ namespace PelviRel
 			this.menuItemPrintBarcode.Image = global::PelviRel.Properties.Resources.MenuItemPrint;
 			this.menuItemPrintBarcode.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.menuItemPrintBarcode.Name = "menuItemPrintBarcode";
-			this.menuItemPrintBarcode.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.P | System.Windows.Forms.Keys.Control)));
 			this.menuItemPrintBarcode.Size = new System.Drawing.Size(251, 22);
 			this.menuItemPrintBarcode.Text = "Drukuj";
 			this.menuItemPrintBarcode.Click += new System.EventHandler(this.menuItemPrintBarcode_Click);
@@ -627,8 +628,6 @@ namespace PelviRel
 			this.menuItemPrintQuickBarcode.Image = global::PelviRel.Properties.Resources.MenuItemPrint;
 			this.menuItemPrintQuickBarcode.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.menuItemPrintQuickBarcode.Name = "menuItemPrintQuickBarcode";
-			this.menuItemPrintQuickBarcode.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.P | System.Windows.Forms.Keys.Shift) 
-            | System.Windows.Forms.Keys.Control)));
 			this.menuItemPrintQuickBarcode.Size = new System.Drawing.Size(251, 22);
 			this.menuItemPrintQuickBarcode.Text = "Szybkie drukowanie";
 			this.menuItemPrintQuickBarcode.Click += new System.EventHandler(this.menuItemPrintQuickBarcode_Click);

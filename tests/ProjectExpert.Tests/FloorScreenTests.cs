@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -65,6 +66,29 @@ namespace PelviRel.Tests
             return view.mRows.Single(row => row.mCells.Any(cell => cell.mText.Contains(text)));
         }
 
+        /// <summary>
+        /// A click on a cell of the list (scrolled, not frozen) with keys held: Shift, Alt or none.
+        /// Control.ModifierKeys reads Mono's X11 keyboard state, which is set here as a key event
+        /// on the focused window sets it.
+        /// </summary>
+        private static void Click(ControlDataView view, DataViewCell cell, Keys keys)
+        {
+            object keyboard = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11")
+                .GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            byte[] state = App.Field<byte[]>(keyboard, "key_state_table");
+            int key = keys == Keys.Shift ? 0x10 : keys == Keys.Alt ? 0x12 : 0;
+            PictureBox box = App.Field<PictureBox>(view, "pictureBox");
+            int x = cell.mColumn.mBegin - view.mColOffset + 5;
+            int y = view.mHeadSize + cell.mRow.mIndex * view.mRowSize - view.mRowOffset + 5;
+            state[key] = (byte)(key == 0 ? 0 : 0x80);
+            try
+            {
+                App.Call(view, "pictureBox_MouseDown", box, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+                App.Call(view, "pictureBox_Click", box, EventArgs.Empty);
+            }
+            finally { state[key] = 0; }
+        }
+
         [Theory]
         [InlineData("Order")]
         [InlineData("Material")]
@@ -85,6 +109,16 @@ namespace PelviRel.Tests
             App.Answer(form => form.Modal, form => { App.Field<TextBox>(form, "textBoxBarcode").Text = "111"; Ok(form); },
                 () => App.Click(screen, "menuItemEdit_Click"));
             Assert.Equal(new[] { "111" }, Column(view, "Kod kreskowy"));
+
+            // A user without the right to edit them edits the name in place (Alt+click, type,
+            // leave): nothing changes.
+            User.mLogged = new User { mEditOrders = false };
+            Click(view, view.mRows[0].mCells[0], Keys.Alt);
+            TextBox editor = App.Field<TextBox>(view, "mTextBox");
+            editor.Text = "Zmiana";
+            App.Call(view, "textBox_Leave", editor, EventArgs.Empty);
+            User.mLogged = User.Get(1);
+            Assert.Equal(new[] { "Gięcie" }, Column(view, "Nazwa"));
 
             // "Importuj": code C1 is renamed, C2 is added, and the list is built again.
             string path = Path.GetTempFileName();
