@@ -457,6 +457,7 @@ namespace PelviRel
 				cell.Draw(this, g, cell.mX, cell.mY);
 				y += mRowSize;
 			}
+			g.Dispose();
 		}
 
 		/// <summary>
@@ -467,6 +468,7 @@ namespace PelviRel
 			Graphics g = pictureBox.CreateGraphics();
 			g.SetClip(new Rectangle(0, mDataUp, mDataLeft + mAreaWidth, mAreaHeight));
 			if (row.mIndex >= mRowVisibleFirst && row.mIndex <= mRowVisibleLast) row.Draw(this, g, row.mY);
+			g.Dispose();
 		}
 
 		/// <summary>
@@ -477,6 +479,7 @@ namespace PelviRel
 			Graphics g = pictureBox.CreateGraphics();
 			if (cell.mColumn.mIndex > mColFreeze) g.SetClip(new Rectangle(mDataLeft, cell.mY, mAreaWidth, mRowSize));
 			cell.Draw(this, g, cell.mX, cell.mY);
+			g.Dispose();
 		}
 
 		/// <summary>
@@ -487,6 +490,7 @@ namespace PelviRel
 			Graphics g = pictureBox.CreateGraphics();
 			g.SetClip(new Rectangle(mDataLeft, cell.mY, mAreaWidth, mRowSize));
 			cell.DrawSummary(this, g, cell.mX, cell.mY);
+			g.Dispose();
 		}
 
 		//=============================================================================
@@ -849,18 +853,18 @@ namespace PelviRel
 					{
 						case Sel.Column:
 							// Shift+click fills the range from the last selected item to the
-							// clicked one; the loop starts after the lower end, which is taken as
-							// already selected.
+							// clicked one, either end included; items already selected are
+							// skipped.
 							int colS = mSelection[mSelection.Count - 1].GetCol();
 							int colE = mColSelect;
 							if (colS > colE) { colE = colS; colS = mColSelect; }
-							for (int i = colS + 1; i <= colE; i++) if (!IsSelectedItem(mColumns[i])) AddColToSelection(i);
+							for (int i = colS; i <= colE; i++) if (!IsSelectedItem(mColumns[i])) AddColToSelection(i);
 							break;
 						case Sel.Row:
 							int rowS = mSelection[mSelection.Count - 1].GetRow();
 							int rowE = mRowSelect;
 							if (rowS > rowE) { rowE = rowS; rowS = mRowSelect; }
-							for (int i = rowS + 1; i <= rowE; i++) if (!IsSelectedItem(mRows[i])) AddRowToSelection(i);
+							for (int i = rowS; i <= rowE; i++) if (!IsSelectedItem(mRows[i])) AddRowToSelection(i);
 							break;
 						case Sel.Cell:
 							int cellColS = mSelection[mSelection.Count - 1].GetCol();
@@ -1125,12 +1129,13 @@ namespace PelviRel
 				{
 					int px = 0;
 					int sx = 0;
-					// For a scrolled cell that is partly hidden under the frozen columns, px pulls
-					// the editor right and narrows it so it starts at the frozen edge.
-					if (mColFreeze > 0 && mSelectionCell.mColumn.mIndex > mColFreeze)
+					// A scrolled cell is drawn mColOffset to the left (sx). For one that is partly
+					// hidden under the frozen columns or the left edge, px pulls the editor right
+					// and narrows it so it starts at the frozen edge (mDataLeft).
+					if (mSelectionCell.mColumn.mIndex > mColFreeze)
 					{
 						sx = mColOffset;
-						px = mSelectionCell.mColumn.mBegin < mColOffset + mColumns[mColFreeze].mEnd ? mSelectionCell.mColumn.mBegin - mColOffset - mColumns[mColFreeze].mEnd + 2 : 0;
+						px = mSelectionCell.mColumn.mBegin < mColOffset + mDataLeft ? mSelectionCell.mColumn.mBegin - mColOffset - mDataLeft + 2 : 0;
 					}
 
 					mTextBox.Visible = true;

@@ -58,7 +58,8 @@ namespace PelviRel
 
             // The gradient brush is one pixel wide and spans the header height, so it tiles
             // horizontally across the column; the bottom pixel is left for the separator line.
-            g.FillRectangle(new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, 1, v.mHeadSize - 1), v.mGradientBegin, v.mGradientEnd, System.Drawing.Drawing2D.LinearGradientMode.Vertical), new Rectangle(x + mBegin, 0, mSize, v.mHeadSize - 1));
+            using (System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, 1, v.mHeadSize - 1), v.mGradientBegin, v.mGradientEnd, System.Drawing.Drawing2D.LinearGradientMode.Vertical))
+                g.FillRectangle(brush, new Rectangle(x + mBegin, 0, mSize, v.mHeadSize - 1));
 
             switch (mSort)
             {

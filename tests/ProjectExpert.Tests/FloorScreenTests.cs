@@ -141,6 +141,37 @@ namespace PelviRel.Tests
                 : Material.mList.Select(item => item.mName + "/" + item.mCode + "/" + item.mBarcode));
         }
 
+        [Fact]
+        public void OperationsTakeAShiftRangeUpwardsAndAScrolledCellIsEditedWhereItIsDrawn()
+        {
+            App.Start();
+            foreach (string name in new[] { "Cięcie", "Gięcie", "Spawanie" })
+            {
+                Order order = new Order();
+                order.mName = name;
+                order.Insert();
+            }
+            ControlOrder screen = App.Show<ControlOrder>("Order");
+            ControlDataView view = App.Field<ControlDataView>(screen, "cDataView");
+
+            // Shift+click on a row above the selected one selects both and the rows between.
+            Click(view, view.mRows[2].mCells[0], Keys.None);
+            Click(view, view.mRows[0].mCells[0], Keys.Shift);
+            Assert.Equal(new[] { "Cięcie", "Gięcie", "Spawanie" },
+                view.mSelection.Select(row => ((DataViewRow)row).mCells[0].mText).OrderBy(text => text));
+
+            // "Nazwa" widened past the window and the list scrolled to its end: the editor of
+            // "Kod kreskowy" opens over the cell.
+            view.mColumns[0].mSize = 1500;
+            view.SetColumnsSize();
+            HScrollBar bar = App.Field<HScrollBar>(view, "mHScrollBar");
+            bar.Value = bar.Maximum - bar.LargeChange + 1;
+            DataViewCell cell = view.mRows[1].mCells[2];
+            Click(view, cell, Keys.Alt);
+            Assert.True(view.mColOffset > 0);
+            Assert.Equal(cell.mColumn.mBegin - view.mColOffset + 2, App.Field<TextBox>(view, "mTextBox").Left);
+        }
+
         /// <summary>
         /// "Rejestracje" for one day ("Dzienny" from mDay), the employee chosen by index (0 is
         /// "- Dowolny -"), after "Przelicz".
