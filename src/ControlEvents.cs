@@ -212,9 +212,10 @@ namespace PelviRel {
             cDataViewPeriods.ClearData();  
         }
         private void comboBoxEmployee_SelectedIndexChanged(object sender, EventArgs e) {
-            // Index 0 is the "- Dowolny -" entry, so employees are offset by one in the combo box.
-            // A null mEmployee means any employee in the group.
-            Employee employee = comboBoxEmployee.SelectedIndex != 0 ? mEmployees[comboBoxEmployee.SelectedIndex - 1] : null;
+            // Index 0 is the "- Dowolny -" entry, so employees are offset by one in the combo box;
+            // -1, no entry chosen, counts as index 0. A null mEmployee means any employee in the
+            // group.
+            Employee employee = comboBoxEmployee.SelectedIndex > 0 ? mEmployees[comboBoxEmployee.SelectedIndex - 1] : null;
             if (mEmployee == employee)      // Wybór tego samego pracownika
                 return;            
             mEmployee = employee;
@@ -310,7 +311,9 @@ namespace PelviRel {
                 row.mCells[0].SetColor(GetEventColor(evt));
                 if(mShowEmployee)
                     row.mCells[1].SetBaseColor();
+                row.mCells[index].SetBaseColor();
                 row.mCells[index + 1].SetBaseColor();
+                row.mCells[index + 2].SetBaseColor();
             } 
             // The edited time may change the row's position, so the rows are resorted before
             // redrawing.
