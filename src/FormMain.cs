@@ -14,6 +14,7 @@ namespace PelviRel
         #region Button
         private Button buttonSettings;
         private StatusStrip statusStrip;
+        private ToolStripStatusLabel toolStripStatusLabelInfo;
         private PictureBox pictureBoxToolBarDown;
         private Button buttonEmployees;
         private ToolTip toolTip;
@@ -60,6 +61,9 @@ namespace PelviRel
             // ustawia mały tooltaibar modułu jako niewidzialny
             this.toolStripModule.Renderer = new ToolStripCustomRenderer();
             this.toolStripModule.Visible = false;
+            // The status strip has no item of its own; SetInfo writes into this label.
+            this.toolStripStatusLabelInfo = new ToolStripStatusLabel();
+            this.statusStrip.Items.Add(this.toolStripStatusLabelInfo);
         }
 
         /// <summary>
@@ -238,7 +242,10 @@ namespace PelviRel
                 this.Invoke(new EventCallbackString(SetInfo), new object[] { info });
             }
             else
+            {
+                toolStripStatusLabelInfo.Text = info;
                 statusStrip.Refresh();
+            }
         }
 
         /// <summary>

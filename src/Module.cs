@@ -114,6 +114,7 @@ namespace PelviRel
             if (mShow != null)
             {
                 mShow.HideModule();
+                mShow = null;
             }
         }
 

@@ -256,6 +256,11 @@ namespace PelviRel.Tests
                 App.Find<Button>(Module.mInit, "buttonLogin").PerformClick();
                 App.Pump(() => Module.mOrders != null && Module.mOrders.Parent != null && Module.mOrders.Visible);
                 Assert.False(App.Find<Panel>(Module.mInit, "panelPassword").Visible);
+
+                // The screen hidden (Module.Hide) is shown again by name.
+                Module.Hide();
+                Module.Show("Orders");
+                Assert.True(Module.mOrders.Visible);
             }
             // The next tests' screens go on the main window Db.Open made, not the disposed one.
             FormMain.mInstance = main;
