@@ -61,9 +61,6 @@ namespace PelviRel
             // ustawia mały tooltaibar modułu jako niewidzialny
             this.toolStripModule.Renderer = new ToolStripCustomRenderer();
             this.toolStripModule.Visible = false;
-            // The status strip has no item of its own; SetInfo writes into this label.
-            this.toolStripStatusLabelInfo = new ToolStripStatusLabel();
-            this.statusStrip.Items.Add(this.toolStripStatusLabelInfo);
         }
 
         /// <summary>
