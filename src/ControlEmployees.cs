@@ -264,8 +264,10 @@ namespace PelviRel
                 case 1:
                     // Non-numeric input leaves the cell unchanged; a parsed 0 is shown as an empty
                     // cell.
-                    if (long.TryParse(data, out employee.mNumber))
+                    long number;
+                    if (long.TryParse(data, out number))
                     {
+                        employee.mNumber = number;
                         cell.mText = (employee.mNumber != 0) ? data : "";
                         employee.Update(Employee.Base.Number);                        
                     }
@@ -370,6 +372,8 @@ namespace PelviRel
 
         private void menuItemAdd_Click(object sender, EventArgs e)
         {
+            // The Insert shortcut works while the item is hidden, so the rights are checked here.
+            if (!User.CanEditEmployees()) return;
             // Limit is the global employee count, not the count shown in the current group.
             if (Employee.mList.Count >= Expert.mMaxEmployees)
             {
@@ -400,19 +404,21 @@ namespace PelviRel
 
         private void menuItemRemove_Click(object sender, EventArgs e)
         {
-            if (cDataView.mSelection.Count == 0) return;
+            // The Delete shortcut works while the item is hidden, so the rights are checked here.
+            if (!User.CanEditEmployees() || cDataView.mSelection.Count == 0) return;
             if (MessageBox.Show(this, "Czy na pewno chcesz usunąć pracownika?", "Usuń", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                // The whole selection is deleted after one confirmation. The count label is not
-                // refreshed here.
+                // The whole selection is deleted after one confirmation.
                 foreach (DataViewItem item in cDataView.mSelection)
                 {
                     DataViewRow row = item.ToRow();
                     ((Employee)row.mTag).Delete();
+                    mEmployees.Remove((Employee)row.mTag);
                     cDataView.RemoveRow(row);
                 }
                 cDataView.ClearSelections();
                 cDataView.UpdateData();     
+                CountEmployees();
             }
         }
 

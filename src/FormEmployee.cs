@@ -66,7 +66,8 @@ namespace PelviRel
             mEmployee.mNumber = (Int64)numericUpDownNumber.Value;
             mEmployee.SetOffice(comboBoxOffice.Text);
             // Toggling "left" moves the employee between the active and exempt registers of Group,
-            // and in or out of Employee.mList, before the flag changes.
+            // and in or out of Employee.mList, before the flag changes; the chosen group is then
+            // set either way.
             if (mEmployee.mExempt != checkBoxExempt.Checked)
             {
                 if (!mEmployee.mExempt)
@@ -83,7 +84,7 @@ namespace PelviRel
                 }
                 mEmployee.mExempt = checkBoxExempt.Checked;
             }
-            else if (!mEmployee.mExempt) mEmployee.SetGroup(cGroup.mSelected);
+            if (!mEmployee.mExempt) mEmployee.SetGroup(cGroup.mSelected);
             else mEmployee.mGroup = cGroup.mSelected;
             // An mId of 0 marks an employee that has never been stored.
             if (mEmployee.mId == 0) mEmployee.Insert();

@@ -22,6 +22,8 @@ namespace PelviRel.Tests
             App.Start();
             Group hall = new Group("Hala");
             hall.Insert();
+            Group office = new Group("Biuro");
+            office.Insert();
             Card.Add(new List<int> { 1, 2 });
             ControlEmployees screen = App.Show<ControlEmployees>("Employees");
             ControlDataView view = App.Field<ControlDataView>(screen, "cDataView");
@@ -41,8 +43,11 @@ namespace PelviRel.Tests
             DataViewRow row = Assert.Single(view.mRows);
             Assert.Equal(new[] { "Nowak Jan", "12", "Hala", "Monter", "001" }, row.mCells.Select(c => c.mText).ToArray());
 
-            // "Edytuj": renamed, card 001 taken back; then marked as left, which drops the row from
-            // "- Wszyscy -" and moves the employee to "- Zwolnieni -".
+            // A "Nr kadrowy" cell typed with letters keeps the number (the dialogs below write it).
+            App.Call(screen, "EditCell", null, row.mCells[1], "12a");
+
+            // "Edytuj": renamed, card 001 taken back; then marked as left and moved to "Biuro" at
+            // once, which drops the row from "- Wszyscy -" and moves the employee to "- Zwolnieni -".
             view.Select(row);
             App.Answer<FormEmployee>(form =>
             {
@@ -55,6 +60,7 @@ namespace PelviRel.Tests
             App.Answer<FormEmployee>(form =>
             {
                 App.Field<CheckBox>(form, "checkBoxExempt").Checked = true;
+                App.Field<ControlGroup>(form, "cGroup").Select(office);
                 App.Field<Button>(form, "buttonOk").PerformClick();
             }, () => App.Click(screen, "menuItemEdit_Click"));
             Assert.Empty(view.mRows);
@@ -62,12 +68,17 @@ namespace PelviRel.Tests
             Db.Reload();
             Assert.Empty(Employee.mList);
             Employee left = Assert.Single(Group.GetEmployees(Group.mExempt));
-            Assert.Equal(new object[] { "Nowak Adam", 12L, "Hala", "" }, new object[] { left.FullName, left.mNumber, left.GroupName, left.GetCard() });
+            Assert.Equal(new object[] { "Nowak Adam", 12L, "Biuro", "" }, new object[] { left.FullName, left.mNumber, left.GroupName, left.GetCard() });
             Assert.Equal(2, Card.GetFree().Count);
 
-            // "Usuń" on the "- Zwolnieni -" list.
+            // "Usuń" (or its Delete key) on the "- Zwolnieni -" list: refused without a question to
+            // a user who may not edit employees, done for the administrator.
             App.Field<ControlGroup>(screen, "cGroup").Select(Group.mExempt);
             view.Select(Assert.Single(view.mRows));
+            User.mLogged = new User { mEditEmployees = false };
+            Assert.Throws<InvalidOperationException>(() => App.AnswerMessage(DialogResult.Yes, () => App.Click(screen, "menuItemRemove_Click")));
+            User.mLogged = User.Get(1);
+            Assert.Single(view.mRows);
             App.AnswerMessage(DialogResult.Yes, () => App.Click(screen, "menuItemRemove_Click"));
             Assert.Empty(view.mRows);
             Db.Reload();
