@@ -166,6 +166,8 @@ namespace PelviRel
             Card card = null;
             string group = "";
 
+            // With no file chosen there is nothing to import yet.
+            if (openFileDialog.FileName == "") return;
             // Every line becomes one employee, including the first line that was used as the
             // sample.
             StreamReader file = new StreamReader(File.OpenRead(openFileDialog.FileName), Encoding.Default);
@@ -173,6 +175,8 @@ namespace PelviRel
             {
                 mData = file.ReadLine().Split(mSeparator);
                 employee = new Employee();
+                // A line without the group column goes to Group.mAny, as an empty one does.
+                employee.mGroup = Group.mAny;
                 foreach (ListViewItem item in listView.Items)
                 {
                     if (mData.Length > item.Index)

@@ -92,10 +92,12 @@ namespace PelviRel.Tests
             Card.Add(new List<int> { 7 });
             ControlEmployees screen = App.Show<ControlEmployees>("Employees");
             string path = Path.GetTempFileName();
-            File.WriteAllText(path, "Jan;Nowak;12;Monter;007;Hala\nAnna;Kowalska;x;;;\n", Encoding.Default);
+            File.WriteAllText(path, "Jan;Nowak;12;Monter;007;Hala\nAnna;Kowalska;x\n", Encoding.Default);
 
+            // Ok before a file is chosen does nothing yet.
             App.Answer<FormImportEmployees>(form =>
             {
+                App.Field<Button>(form, "buttonOk").PerformClick();
                 App.Field<OpenFileDialog>(form, "openFileDialog").FileName = path;
                 App.Field<ComboBox>(form, "comboBoxSeparator").SelectedIndex = 2;
                 App.AnswerMessage(DialogResult.OK, () => App.Field<Button>(form, "buttonOk").PerformClick());
@@ -104,7 +106,8 @@ namespace PelviRel.Tests
             Assert.Equal(new[] { "Kowalska Anna", "Nowak Jan" },
                 App.Field<ControlDataView>(screen, "cDataView").mRows.Select(r => r.mCells[0].mText).ToArray());
 
-            // A group named in the file that does not exist is created; an empty one is "- Wszyscy -".
+            // A group named in the file that does not exist is created; a line without one is
+            // "- Wszyscy -".
             Db.Reload();
             Employee jan = Employee.mList.Single(e => e.mSurname == "Nowak");
             Assert.Equal(new object[] { "Jan", 12L, "Monter", "007", "Hala" }, new object[] { jan.mName, jan.mNumber, jan.mOffice, jan.GetCard(), jan.GroupName });
