@@ -90,9 +90,10 @@ namespace PelviRel
             if (e.Label == null) return;
             Group group = (Group)e.Node.Tag;
             // Label is null when the edit is cancelled, so nothing is stored. Names are cut to 64
-            // characters; a 70-character label keeps its first 64.
+            // characters; a 70-character label keeps its first 64, and the node shows the cut name.
             group.mName = e.Label.Length <= 64 ? e.Label : e.Label.Substring(0, 64);
             group.Update(Group.Base.Name);
+            if (e.Label.Length > 64) { e.CancelEdit = true; e.Node.Text = group.mName; }
         }
 
         private void treeView_DragOver(object sender, DragEventArgs e)
@@ -100,7 +101,10 @@ namespace PelviRel
             TreeNode node = treeView.GetNodeAt(treeView.PointToClient(new Point(e.X, e.Y)));
 
             e.Effect = DragDropEffects.Move;
-            if (node != null)
+            // The dragged group is the selected node: with none selected (an item dragged in from
+            // elsewhere) there is nothing to move.
+            if (treeView.SelectedNode == null) e.Effect = DragDropEffects.None;
+            else if (node != null)
             {
                 // A drop on the dragged node itself or on its current parent is refused because
                 // neither would change the tree. Empty space is allowed and makes a root group.

@@ -93,6 +93,19 @@ namespace PelviRel {
         }
 
         private void buttonOk_Click(object sender, EventArgs e) {
+            // The password changes only when the box is checked. Two empty boxes match, so an
+            // empty string goes to SetPassword.
+            if (checkBoxPasswordSet.Checked) {
+                if (textBoxPassword.Text != textBoxPasswordRepeat.Text) {
+                    MessageBox.Show(this, "Błąd w powtórzeniu hasła!", "Hasło", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    // On a mismatch nothing is copied into mUser or saved, and the dialog stays
+                    // open.
+                    return;
+                }
+
+                mUser.SetPassword(textBoxPassword.Text);
+            }
+
             mUser.mName = textBoxName.Text;
             mUser.mSurname = textBoxSurname.Text;
             mUser.mGroup = cGroup.mSelected;
@@ -101,19 +114,6 @@ namespace PelviRel {
             mUser.mEditOrders = checkBoxEditOrders.Checked;
             mUser.mEditOrderControls = checkBoxEditOrderControls.Checked;
             mUser.mEditOrderEvents = checkBoxEditOrderEvents.Checked;
-
-            // The password changes only when the box is checked. Two empty boxes match, so an
-            // empty string goes to SetPassword.
-            if (checkBoxPasswordSet.Checked) {
-                if (textBoxPassword.Text != textBoxPasswordRepeat.Text) {
-                    MessageBox.Show(this, "Błąd w powtórzeniu hasła!", "Hasło", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    // On a mismatch nothing is saved and the dialog stays open, though the fields
-                    // above are already copied into mUser.
-                    return;
-                }
-
-                mUser.SetPassword(textBoxPassword.Text);
-            }
 
             // An mId of 0 marks a user not yet stored.
             if (mUser.mId == 0)

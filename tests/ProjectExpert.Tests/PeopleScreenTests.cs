@@ -175,6 +175,13 @@ namespace PelviRel.Tests
             Group hall = (Group)tree.Nodes[0].Tag;
             Assert.Equal(new[] { "Hala", "Zmiana A" }, new[] { hall.mName, Assert.Single(hall.mSubgroup).mName });
 
+            // Something dragged in from another window over a group, none being selected, is refused.
+            tree.SelectedNode = null;
+            System.Drawing.Point over = tree.PointToScreen(tree.Nodes[0].Bounds.Location);
+            DragEventArgs drag = new DragEventArgs(new DataObject("x"), 0, over.X + 2, over.Y + 2, DragDropEffects.All, DragDropEffects.Move);
+            App.Call(screen, "treeView_DragOver", tree, drag);
+            Assert.Equal(DragDropEffects.None, drag.Effect);
+
             // "Usuń" on the subgroup; the Employees screen's picker no longer offers it.
             tree.SelectedNode = shift;
             App.AnswerMessage(DialogResult.Yes, () => App.Click(screen, "menuItemRemove_Click"));
@@ -221,6 +228,17 @@ namespace PelviRel.Tests
             DataViewRow row = view.mRows.Single(r => r.mCells[0].mText == "Lis Ewa");
             Assert.Equal(new[] { "Hala", "1", "0" }, new[] { row.mCells[1].mText, row.mCells[2].mText, row.mCells[3].mText });
 
+            // "Edytuj" cancelled after a refused password leaves the user as it was.
+            view.Select(row);
+            App.Answer<FormUser>(form =>
+            {
+                App.Field<TextBox>(form, "textBoxSurname").Text = "Wilk";
+                App.Field<CheckBox>(form, "checkBoxPasswordSet").Checked = true;
+                App.Field<TextBox>(form, "textBoxPassword").Text = "x";
+                App.AnswerMessage(DialogResult.OK, () => App.Field<Button>(form, "buttonOk").PerformClick());
+                App.Field<Button>(form, "buttonCancel").PerformClick();
+            }, () => App.Click(screen, "menuItemEdit_Click"));
+            Assert.Equal("Lis Ewa", ((User)row.mTag).FullName);
             view.Select(row);
             App.Answer<FormUser>(form =>
             {
