@@ -90,8 +90,9 @@ namespace PelviRel
                             // FormBase, and cancelling it halts the sequence on this step.
                             while (!SqlBase.Init())
                             {
-                                if (new FormBase().ShowDialog(FormMain.mInstance) == DialogResult.OK)
-                                    continue;
+                                using (FormBase form = new FormBase())
+                                    if (form.ShowDialog(FormMain.mInstance) == DialogResult.OK)
+                                        continue;
                                 return;
                             }
                             SqlBase.InitPhoto();

@@ -154,6 +154,7 @@ namespace PelviRel
             Controls.Add(buttonOk);
             FormBorderStyle = FormBorderStyle.FixedSingle;
             Icon = (Icon)resources.GetObject("$this.Icon");
+            KeyPreview = true;
             Name = "FormPassword";
             StartPosition = FormStartPosition.CenterParent;
             Text = "Ustaw hasło";
