@@ -22,6 +22,8 @@ namespace PelviRel.Tests
             App.Start();
             Group hall = new Group("Hala");
             hall.Insert();
+            Group office = new Group("Biuro");
+            office.Insert();
             Card.Add(new List<int> { 1, 2 });
             ControlEmployees screen = App.Show<ControlEmployees>("Employees");
             ControlDataView view = App.Field<ControlDataView>(screen, "cDataView");
@@ -41,8 +43,11 @@ namespace PelviRel.Tests
             DataViewRow row = Assert.Single(view.mRows);
             Assert.Equal(new[] { "Nowak Jan", "12", "Hala", "Monter", "001" }, row.mCells.Select(c => c.mText).ToArray());
 
-            // "Edytuj": renamed, card 001 taken back; then marked as left, which drops the row from
-            // "- Wszyscy -" and moves the employee to "- Zwolnieni -".
+            // A "Nr kadrowy" cell typed with letters keeps the number (the dialogs below write it).
+            App.Call(screen, "EditCell", null, row.mCells[1], "12a");
+
+            // "Edytuj": renamed, card 001 taken back; then marked as left and moved to "Biuro" at
+            // once, which drops the row from "- Wszyscy -" and moves the employee to "- Zwolnieni -".
             view.Select(row);
             App.Answer<FormEmployee>(form =>
             {
@@ -55,6 +60,7 @@ namespace PelviRel.Tests
             App.Answer<FormEmployee>(form =>
             {
                 App.Field<CheckBox>(form, "checkBoxExempt").Checked = true;
+                App.Field<ControlGroup>(form, "cGroup").Select(office);
                 App.Field<Button>(form, "buttonOk").PerformClick();
             }, () => App.Click(screen, "menuItemEdit_Click"));
             Assert.Empty(view.mRows);
@@ -62,12 +68,17 @@ namespace PelviRel.Tests
             Db.Reload();
             Assert.Empty(Employee.mList);
             Employee left = Assert.Single(Group.GetEmployees(Group.mExempt));
-            Assert.Equal(new object[] { "Nowak Adam", 12L, "Hala", "" }, new object[] { left.FullName, left.mNumber, left.GroupName, left.GetCard() });
+            Assert.Equal(new object[] { "Nowak Adam", 12L, "Biuro", "" }, new object[] { left.FullName, left.mNumber, left.GroupName, left.GetCard() });
             Assert.Equal(2, Card.GetFree().Count);
 
-            // "Usuń" on the "- Zwolnieni -" list.
+            // "Usuń" (or its Delete key) on the "- Zwolnieni -" list: refused without a question to
+            // a user who may not edit employees, done for the administrator.
             App.Field<ControlGroup>(screen, "cGroup").Select(Group.mExempt);
             view.Select(Assert.Single(view.mRows));
+            User.mLogged = new User { mEditEmployees = false };
+            Assert.Throws<InvalidOperationException>(() => App.AnswerMessage(DialogResult.Yes, () => App.Click(screen, "menuItemRemove_Click")));
+            User.mLogged = User.Get(1);
+            Assert.Single(view.mRows);
             App.AnswerMessage(DialogResult.Yes, () => App.Click(screen, "menuItemRemove_Click"));
             Assert.Empty(view.mRows);
             Db.Reload();
@@ -81,10 +92,12 @@ namespace PelviRel.Tests
             Card.Add(new List<int> { 7 });
             ControlEmployees screen = App.Show<ControlEmployees>("Employees");
             string path = Path.GetTempFileName();
-            File.WriteAllText(path, "Jan;Nowak;12;Monter;007;Hala\nAnna;Kowalska;x;;;\n", Encoding.Default);
+            File.WriteAllText(path, "Jan;Nowak;12;Monter;007;Hala\nAnna;Kowalska;x\n", Encoding.Default);
 
+            // Ok before a file is chosen does nothing yet.
             App.Answer<FormImportEmployees>(form =>
             {
+                App.Field<Button>(form, "buttonOk").PerformClick();
                 App.Field<OpenFileDialog>(form, "openFileDialog").FileName = path;
                 App.Field<ComboBox>(form, "comboBoxSeparator").SelectedIndex = 2;
                 App.AnswerMessage(DialogResult.OK, () => App.Field<Button>(form, "buttonOk").PerformClick());
@@ -93,7 +106,8 @@ namespace PelviRel.Tests
             Assert.Equal(new[] { "Kowalska Anna", "Nowak Jan" },
                 App.Field<ControlDataView>(screen, "cDataView").mRows.Select(r => r.mCells[0].mText).ToArray());
 
-            // A group named in the file that does not exist is created; an empty one is "- Wszyscy -".
+            // A group named in the file that does not exist is created; a line without one is
+            // "- Wszyscy -".
             Db.Reload();
             Employee jan = Employee.mList.Single(e => e.mSurname == "Nowak");
             Assert.Equal(new object[] { "Jan", 12L, "Monter", "007", "Hala" }, new object[] { jan.mName, jan.mNumber, jan.mOffice, jan.GetCard(), jan.GroupName });
@@ -161,6 +175,13 @@ namespace PelviRel.Tests
             Group hall = (Group)tree.Nodes[0].Tag;
             Assert.Equal(new[] { "Hala", "Zmiana A" }, new[] { hall.mName, Assert.Single(hall.mSubgroup).mName });
 
+            // Something dragged in from another window over a group, none being selected, is refused.
+            tree.SelectedNode = null;
+            System.Drawing.Point over = tree.PointToScreen(tree.Nodes[0].Bounds.Location);
+            DragEventArgs drag = new DragEventArgs(new DataObject("x"), 0, over.X + 2, over.Y + 2, DragDropEffects.All, DragDropEffects.Move);
+            App.Call(screen, "treeView_DragOver", tree, drag);
+            Assert.Equal(DragDropEffects.None, drag.Effect);
+
             // "Usuń" on the subgroup; the Employees screen's picker no longer offers it.
             tree.SelectedNode = shift;
             App.AnswerMessage(DialogResult.Yes, () => App.Click(screen, "menuItemRemove_Click"));
@@ -207,6 +228,17 @@ namespace PelviRel.Tests
             DataViewRow row = view.mRows.Single(r => r.mCells[0].mText == "Lis Ewa");
             Assert.Equal(new[] { "Hala", "1", "0" }, new[] { row.mCells[1].mText, row.mCells[2].mText, row.mCells[3].mText });
 
+            // "Edytuj" cancelled after a refused password leaves the user as it was.
+            view.Select(row);
+            App.Answer<FormUser>(form =>
+            {
+                App.Field<TextBox>(form, "textBoxSurname").Text = "Wilk";
+                App.Field<CheckBox>(form, "checkBoxPasswordSet").Checked = true;
+                App.Field<TextBox>(form, "textBoxPassword").Text = "x";
+                App.AnswerMessage(DialogResult.OK, () => App.Field<Button>(form, "buttonOk").PerformClick());
+                App.Field<Button>(form, "buttonCancel").PerformClick();
+            }, () => App.Click(screen, "menuItemEdit_Click"));
+            Assert.Equal("Lis Ewa", ((User)row.mTag).FullName);
             view.Select(row);
             App.Answer<FormUser>(form =>
             {
