@@ -158,6 +158,7 @@ namespace PelviRel
             Delete(mTable);
             mList.Remove(this);
             Group.RemoveEmployee(this);
+            Group.RemoveExemptEmployee(this);
             Helper.SetUpdated(ref mUpdated);
         }
         /// <summary>

@@ -81,6 +81,7 @@ namespace PelviRel.Tests
             Assert.Single(view.mRows);
             App.AnswerMessage(DialogResult.Yes, () => App.Click(screen, "menuItemRemove_Click"));
             Assert.Empty(view.mRows);
+            Assert.Empty(Group.GetEmployees(Group.mExempt));
             Db.Reload();
             Assert.Empty(Group.GetEmployees(Group.mExempt));
         }
