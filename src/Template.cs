@@ -43,10 +43,14 @@ namespace PelviRel
         public List<ControlTemplateItem> mBottom = new List<ControlTemplateItem>();
 
         /// <summary>
-        /// Advanced only when a "[#strona]" placeholder is evaluated, not per page rendered; page
-        /// skipping and HasMorePages both read it.
+        /// Advanced only when a "[#strona]" placeholder is evaluated, not per page rendered.
         /// </summary>
         private int mPageIndex = 0;
+        /// <summary>
+        /// Pages laid out, drawn or ghosted, since BeginPrint, with or without "[#strona]"; page
+        /// skipping and HasMorePages read it.
+        /// </summary>
+        private int mPageNumber = 0;
         private int mPageCount = 0;
         /// <summary>
         /// The body item that did not fit on the previous page; null means the next page starts
@@ -379,14 +383,16 @@ namespace PelviRel
             PrintDocument document = (PrintDocument)sender;
             // To start at page N, pages before it are laid out without drawing so that body items
             // and the page counter reach the same state they would have after printing them.
+            // A range that starts past the last page prints nothing.
             if (document.PrinterSettings.FromPage > 1)
-                while (mPageIndex < document.PrinterSettings.FromPage - 1)
-                    PrintPageGhost();
+                while (mPageNumber < document.PrinterSettings.FromPage - 1)
+                    if (!PrintPageGhost()) { e.Cancel = true; return; }
         }
 
         private void BeginPrint()
         {
             mPageIndex = 0;
+            mPageNumber = 0;
             
             // Body items flow in order of their Top, so they are sorted before each run.
             mMain.Sort(new TemplateSort());
@@ -418,6 +424,7 @@ namespace PelviRel
                 return;
             }
 
+            mPageNumber++;
             // Running vertical offset that body items add to as they flow; items report through it
             // where the next one starts.
             int pos = 0;
@@ -439,7 +446,7 @@ namespace PelviRel
                 {
                     mPrinting = item;
                     // Stops once the page counter has reached the last requested page.
-                    e.HasMorePages = mPageIndex < e.PageSettings.PrinterSettings.ToPage;
+                    e.HasMorePages = mPageNumber < e.PageSettings.PrinterSettings.ToPage;
                     return;
                 }
 
@@ -452,6 +459,7 @@ namespace PelviRel
         /// </summary>
         private bool PrintPageGhost()
         {
+            mPageNumber++;
             // Header and footer are ghosted too so their placeholders, including the page number,
             // advance as on a real page.
             foreach (ControlTemplateItem item in mTop) item.Ghost();
@@ -586,10 +594,9 @@ namespace PelviRel
 
         private void PreparePdf()
         {
-            // mPageCount is set to zero here after CountPages, so the total-pages placeholder
-            // reads zero in PDF output.
+            // mPageCount keeps the count CountPages has just made, so the total-pages placeholder
+            // reads it in PDF output.
             mPageIndex = 0;
-            mPageCount = 0;
 
             mMain.Sort(new TemplateSort());
             foreach (ControlTemplateItem item in mTop) item.Prepare();

@@ -109,6 +109,7 @@ namespace PelviRel.Tests
             Cards cards;
             ControlTemplateText header;
             Template template = CardList(60, out cards, out header);
+            header.mText = "Strona [#strona] z [#ilośćStron]";
 
             Export.mFilename = Path.Combine(Settings.mDataPath, "karty.pdf");
             template.MakePdf();
@@ -116,8 +117,30 @@ namespace PelviRel.Tests
             // About 40 rows of 20 fit on a page.
             Assert.Equal(2, PdfReader.Open(Export.mFilename, PdfDocumentOpenMode.Import).PageCount);
             Assert.Equal(Enumerable.Range(1, 60).Select(n => n.ToString("D3")), cards.mCells);
-            // Each page read [#strona] once, so the next reading gives 3.
-            Assert.Equal("Strona 3", header.GetText());
+            // Each page read [#strona] once, so the next reading gives 3; the count stays 2.
+            Assert.Equal("Strona 3 z 2", header.GetText());
+        }
+
+        /// <summary>
+        /// The print dialog's range handed to the document's events: BeginPrint, then the first
+        /// page printed unless BeginPrint cancelled. A run that does not end in 20 s fails.
+        /// </summary>
+        private static PrintPageEventArgs PrintRange(Template template, int from, int to, PrintEventArgs begin)
+        {
+            PrintDocument document = new PrintDocument();
+            document.PrintController = new PreviewPrintController();
+            document.PrinterSettings.FromPage = from;
+            document.PrinterSettings.ToPage = to;
+            BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            Rectangle page = new Rectangle(0, 0, 827, 1169);
+            PrintPageEventArgs e = new PrintPageEventArgs(Graphics.FromImage(new Bitmap(827, 1169)), page, page, new PageSettings(document.PrinterSettings));
+            Assert.True(System.Threading.Tasks.Task.Run(() =>
+            {
+                typeof(Template).GetMethod("BeginPrint", flags, null, new[] { typeof(object), typeof(PrintEventArgs) }, null)
+                    .Invoke(template, new object[] { document, begin });
+                if (!begin.Cancel) typeof(Template).GetMethod("PrintPage", flags).Invoke(template, new object[] { document, e });
+            }).Wait(20000));
+            return e;
         }
 
         [Fact]
@@ -127,24 +150,25 @@ namespace PelviRel.Tests
             ControlTemplateText header;
             Template template = CardList(100, out cards, out header);
 
-            // The print dialog's range, pages 2 to 2 of three, handed to the document's events.
-            PrintDocument document = new PrintDocument();
-            document.PrintController = new PreviewPrintController();
-            document.PrinterSettings.FromPage = 2;
-            document.PrinterSettings.ToPage = 2;
-            BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
-            typeof(Template).GetMethod("BeginPrint", flags, null, new[] { typeof(object), typeof(PrintEventArgs) }, null)
-                .Invoke(template, new object[] { document, new PrintEventArgs() });
-            Rectangle page = new Rectangle(0, 0, 827, 1169);
-            PrintPageEventArgs e = new PrintPageEventArgs(Graphics.FromImage(new Bitmap(827, 1169)), page, page, new PageSettings(document.PrinterSettings));
-            typeof(Template).GetMethod("PrintPage", flags).Invoke(template, new object[] { document, e });
-
+            // Pages 2 to 2 of three.
+            PrintPageEventArgs e = PrintRange(template, 2, 2, new PrintEventArgs());
             Assert.False(e.HasMorePages);
             Assert.NotEmpty(cards.mCells);
             Assert.DoesNotContain("001", cards.mCells);
             Assert.DoesNotContain("100", cards.mCells);
             // The page drawn read [#strona] as 2, so the next reading gives 3.
             Assert.Equal("Strona 3", header.GetText());
+
+            // Without [#strona] the same range prints the same rows, and one past the last page
+            // prints nothing.
+            header.mText = "Karty";
+            List<string> asked = cards.mCells.ToList();
+            cards.mCells.Clear();
+            Assert.False(PrintRange(template, 2, 2, new PrintEventArgs()).HasMorePages);
+            Assert.Equal(asked, cards.mCells);
+            PrintEventArgs begin = new PrintEventArgs();
+            PrintRange(template, 4, 4, begin);
+            Assert.True(begin.Cancel);
         }
     }
 }
