@@ -100,10 +100,9 @@ namespace PelviRel
             if (item.GetBool(3)) style = style ^ FontStyle.Italic;
             if (item.GetBool(4)) style = style ^ FontStyle.Underline;
 
-            // Loaded fonts are measured in world units, while the field defaults use the Font
-            // constructor's default unit, so a saved and reloaded column can draw at a different
-            // scale from a new one.
-            font = new Font(name, size, style, GraphicsUnit.World);
+            // Column fonts are made, and so saved, in points, the Font constructor's default unit;
+            // read back in the same unit, a reloaded column draws at the scale it was saved at.
+            font = new Font(name, size, style);
         }
 
         /// <summary>

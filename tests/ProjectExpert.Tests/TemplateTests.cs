@@ -74,6 +74,7 @@ namespace PelviRel.Tests
             Assert.Equal(30, loadedTable.Top);
             Assert.Equal(new[] { "#lp", "#numer" }, loadedTable.mColumns.Select(c => c.mData));
             Assert.Equal(80, loadedTable.mColumns[1].mSize);
+            Assert.Equal(column.mFontData.SizeInPoints, loadedTable.mColumns[1].mFontData.SizeInPoints);
 
             ControlTemplateImage loadedImage = Assert.IsType<ControlTemplateImage>(Assert.Single(loaded.mBottom));
             Assert.Equal(new Size(3, 2), loadedImage.mImage.Size);
