@@ -114,7 +114,7 @@ namespace PelviRel
         {
             mTranslate = new string[(int)ETranslate.Count];
             
-            string[] values = new string[(int)ETranslate.Count];
+            string[] values = mTranslate;
             for (int i=0; i<values.Length; i++)
                 values[i] = ((ETranslate)i).ToString();
         }

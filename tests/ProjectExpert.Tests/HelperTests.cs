@@ -29,5 +29,16 @@ namespace PelviRel.Tests
             Assert.Equal(new[] { Helper.ToDateTime(early), Helper.ToDateTime(late) }, Sorted(SortType.DateTime, Helper.ToDateTime(late), Helper.ToDateTime(early)));
             Assert.Equal("", Helper.ToDateTimeCheck(new DateTime(1900, 1, 1)));
         }
+
+        [Fact]
+        public void TranslateLoadFillsTheTable()
+        {
+            // Translate is internal to the program.
+            Type translate = typeof(Template).Assembly.GetType("PelviRel.Translate");
+            translate.GetMethod("Load").Invoke(null, null);
+            string[] table = (string[])translate.GetField("mTranslate").GetValue(null);
+            Assert.Equal("ButtonOk", table[(int)ETranslate.ButtonOk]);
+            Assert.Equal("BaseConnectionFalse", table[(int)ETranslate.BaseConnectionFalse]);
+        }
     }
 }
