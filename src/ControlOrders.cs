@@ -569,34 +569,33 @@ namespace PelviRel
 					employeeIds.Add(((ProductionPeriod)row.mTag).EmployeeId);
 
 			// The file is written in the system's default ANSI code page.
-			StreamWriter sw = new StreamWriter(File.Open(saveFileDialog.FileName, FileMode.Create), System.Text.Encoding.Default);
-
-			foreach (int employeeId in employeeIds)
+			using (StreamWriter sw = new StreamWriter(File.Open(saveFileDialog.FileName, FileMode.Create), System.Text.Encoding.Default))
 			{
-				TimeSpan timeSpan = new TimeSpan(0);
-				float bhp1 = 0;
-				float bhp2 = 0;
-				float bhp = 0;
-				TimeSpan nightTimeSpan = new TimeSpan(0);
+				foreach (int employeeId in employeeIds)
+				{
+					TimeSpan timeSpan = new TimeSpan(0);
+					float bhp1 = 0;
+					float bhp2 = 0;
+					float bhp = 0;
+					TimeSpan nightTimeSpan = new TimeSpan(0);
 
-				foreach (DataViewRow row in cDataView.mRows)
-					if (((ProductionPeriod)row.mTag).EmployeeId == employeeId)
-					{
-						// Hidden columns keep their cells, so time, night, BHP I and BHP II are
-						// always cells 7 to 10; bhp is the sum of both allowances.
-						timeSpan += (TimeSpan)row.mCells[7].mTag;
-						nightTimeSpan += (TimeSpan)row.mCells[8].mTag;
-						bhp1 += (float)row.mCells[9].mTag;
-						bhp2 += (float)row.mCells[10].mTag;
-						bhp += (float)row.mCells[9].mTag + (float)row.mCells[10].mTag;
-					}
+					foreach (DataViewRow row in cDataView.mRows)
+						if (((ProductionPeriod)row.mTag).EmployeeId == employeeId)
+						{
+							// Hidden columns keep their cells, so time, night, BHP I and BHP II are
+							// always cells 7 to 10; bhp is the sum of both allowances.
+							timeSpan += (TimeSpan)row.mCells[7].mTag;
+							nightTimeSpan += (TimeSpan)row.mCells[8].mTag;
+							bhp1 += (float)row.mCells[9].mTag;
+							bhp2 += (float)row.mCells[10].mTag;
+							bhp += (float)row.mCells[9].mTag + (float)row.mCells[10].mTag;
+						}
 
-				// One line per employee: number, hours, the allowance sums and night hours,
-				// separated by spaces and formatted with the current culture.
-				sw.WriteLine(Employee.Get(employeeId).mNumber.ToString() + " " + timeSpan.TotalHours.ToString() + " " + bhp1.ToString() + " " + bhp2.ToString() + " " + bhp.ToString() + " " + nightTimeSpan.TotalHours.ToString());
+					// One line per employee: number, hours, the allowance sums and night hours,
+					// separated by spaces and formatted with the current culture.
+					sw.WriteLine(Employee.Get(employeeId).mNumber.ToString() + " " + timeSpan.TotalHours.ToString() + " " + bhp1.ToString() + " " + bhp2.ToString() + " " + bhp.ToString() + " " + nightTimeSpan.TotalHours.ToString());
+				}
 			}
-
-			sw.Close();
 		}
 
 		private void menuItemExportXls_Click(object sender, EventArgs e)
@@ -658,7 +657,8 @@ namespace PelviRel
 				Export.ExcelData("Grupa: " + cGroup.mSelected.mName);
 				Export.ExcelData("Pracownik: " + comboBoxEmployee.Text);
 				Export.ExcelData("Przewodnik: " + comboBoxAction.Text);
-				Export.ExcelData("Zlecenie: " + buttonOrder.Text);
+				Export.ExcelData("Zlecenie: " + buttonProduction.Text);
+				Export.ExcelData("Czynność: " + buttonOrder.Text);
 				Export.ExcelData("Okres: " + cPeriod.Period + " od " + cPeriod.FromText + " do " + cPeriod.ToText);
 				Export.ExcelDataView(cDataView);
 				Export.ExcelDataViewSummary(cDataView);
@@ -674,7 +674,8 @@ namespace PelviRel
 				Export.TextTitle(mTitle);
 				Export.TextData("Grupa: " + cGroup.mSelected.mName);
 				Export.TextData("Pracownik: " + comboBoxEmployee.Text);
-				Export.TextData("Zlecenie: " + buttonOrder.Text);
+				Export.TextData("Zlecenie: " + buttonProduction.Text);
+				Export.TextData("Czynność: " + buttonOrder.Text);
 				Export.TextData("Przewodnik: " + comboBoxAction.Text);
 				Export.TextData("Okres: " + cPeriod.Period + " od " + cPeriod.FromText + " do " + cPeriod.ToText);
 				Export.TextDataView(cDataView);
@@ -766,7 +767,7 @@ namespace PelviRel
 
 		public override string[] GetTableTemplateData(string table)
 		{
-			return new string[] { "#data", "#pracownik", "#zlecenie", "#czynność", "#rozpoczęcie", "#zakończenie", "#czas", "#noce", "#bhp1", "#bhp2", "#opis" };
+			return new string[] { "#data", "#pracownik", "#zlecenie", "#przewodnik", "#czynność", "#rozpoczęcie", "#zakończenie", "#czas", "#noce", "#bhp1", "#bhp2", "#opis" };
 		}
 
 		/// <summary>
