@@ -350,7 +350,7 @@ namespace PelviRel
 					// gives 0, Wednesday 3 gives 2. So the week runs from Monday 00:00 to Sunday
 					// 23:59:59.
 					dateW1 = dateW1.AddDays(-(((int)DateTime.Now.DayOfWeek + 6) % 7));
-					dateW2 = dateW2.AddDays(6);
+					dateW2 = dateW2.AddDays(6 - (((int)DateTime.Now.DayOfWeek + 6) % 7));
 					foreach (Production production in Production.mList) if (production.mCreated >= dateW1 && production.mCreated <= dateW2) AddRow(production);
 					break;
 				case 3:
