@@ -149,6 +149,7 @@ namespace PelviRel {
             Controls.Add(buttonOk);
             FormBorderStyle = FormBorderStyle.FixedSingle;
             Icon = ((Icon) (resources.GetObject("$this.Icon")));
+            KeyPreview = true;
             Name = "FormTemplateNew";
             StartPosition = FormStartPosition.CenterParent;
             Text = "Nowy szablon";
