@@ -279,6 +279,7 @@ namespace PelviRel
             // the row was computed from.
             FormStatus form = new FormStatus(dateTime.Value, (StatusItem)((DataViewRow)cDataView.mSelectedItem).mTag);
             form.ShowDialog(this);
+            form.Dispose();
         }
 
         private void timer_Tick(object sender, EventArgs e)

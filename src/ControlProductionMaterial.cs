@@ -117,6 +117,7 @@ namespace PelviRel
 			{
 				UpdateRow(row, f.mEvent);
 			}
+			f.Dispose();
 		}
 
 		public override void PrintPreview()
@@ -195,9 +196,11 @@ namespace PelviRel
 					// The view and mProduction.mRaportMaterials get the same entry, keeping both
 					// lists in step.
 					AddRow(f.mEvent);
+					SetRowSummary();
 					cDataView.UpdateData();
 					mProduction.mRaportMaterials.Add(f.mEvent);
 				}
+				f.Dispose();
 			}
 		}
 
@@ -223,6 +226,7 @@ namespace PelviRel
 					cDataView.RemoveRow((DataViewRow)cDataView.mSelectedItem);
 					// The selection pointed at the deleted row, so it is cleared.
 					cDataView.ClearSelections();
+					SetRowSummary();
 					cDataView.UpdateData();
 					mProduction.mRaportMaterials.Remove(material);
 				}

@@ -503,7 +503,8 @@ namespace PelviRel
         {
             // background
             if ( !data? mSubgroup : mTemplates[mRowIndex].mGroup)
-                g.FillRectangle(new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(x + 1, y, 1, mHeight - 1), mGradientBegin, mGradientEnd, System.Drawing.Drawing2D.LinearGradientMode.Vertical), new Rectangle(x + 1, y + 1, mNameWidth + mDataWidth - 1, mHeight - 1));
+                using (Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(x + 1, y, 1, mHeight - 1), mGradientBegin, mGradientEnd, System.Drawing.Drawing2D.LinearGradientMode.Vertical))
+                    g.FillRectangle(brush, new Rectangle(x + 1, y + 1, mNameWidth + mDataWidth - 1, mHeight - 1));
             
             // selection
             if (mSelection == SelectionState.Name)
