@@ -143,7 +143,7 @@ namespace PelviRel
             {
                 mCardUpdated = Card.mUpdated;
                 cDataView.ClearData();
-                cGroup.ClearSelecion();
+                cGroup.ClearSelection();
             }
 
             cGroup.Select();
@@ -240,7 +240,7 @@ namespace PelviRel
                     mGroupUpdated = Group.mUpdated;
                     Group select = cGroup.mSelected;
                     cGroup.Fill();
-                    cGroup.ClearSelecion();
+                    cGroup.ClearSelection();
                     cGroup.Select(select);
                 }                
             }

@@ -187,7 +187,7 @@ namespace PelviRel {
                 // group selection is reset.
                 cDataViewEvents.ClearData();    // Pozmieniali się pracownicy => wyczyszczenie tabel
                 cDataViewPeriods.ClearData();                
-                cGroup.ClearSelecion();            
+                cGroup.ClearSelection();            
             }
             cGroup.Select();
         }

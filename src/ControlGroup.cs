@@ -17,7 +17,7 @@ namespace PelviRel
         /// </summary>
         public event EventGroupSelect EventSelect;
         /// <summary>
-        /// The chosen group; null only before the first Select and after ClearSelecion.
+        /// The chosen group; null only before the first Select and after ClearSelection.
         /// </summary>
         public Group mSelected = null;
 
@@ -91,7 +91,7 @@ namespace PelviRel
         /// <summary>
         /// Forgets the selection without raising EventSelect.
         /// </summary>
-        public void ClearSelecion()
+        public void ClearSelection()
         {
             mSelected = null;
         }

@@ -218,7 +218,7 @@ namespace PelviRel
                 {
                     treeView.SelectedNode.Parent.ImageIndex = 0;
                     treeView.SelectedNode.Parent.SelectedImageIndex = 0;
-                    TransferEmployess(group.mParent.mEmployees, group);
+                    TransferEmployees(group.mParent.mEmployees, group);
                 }
                 group.Delete();
                 treeView.SelectedNode.Remove();
@@ -229,11 +229,11 @@ namespace PelviRel
         /// Depth first, so the group's own employees come before those of each subgroup. Nothing is
         /// deduplicated.
         /// </summary>
-        private void TransferEmployess(List<Employee> list, Group group)
+        private void TransferEmployees(List<Employee> list, Group group)
         {
             list.AddRange(group.mEmployees);
             foreach (Group subgroup in group.mSubgroup)
-                TransferEmployess(list, subgroup); 
+                TransferEmployees(list, subgroup); 
         }
 
         private System.ComponentModel.IContainer components = null;

@@ -168,7 +168,7 @@ namespace PelviRel
                                     lvitem.Font = new Font(lvitem.Font, FontStyle.Bold);
                                 // The user who logged in last is preselected; with no match the
                                 // first row is selected instead.
-                                if (item.FullName == Settings.mUserLoged) user = lvitem;
+                                if (item.FullName == Settings.mUserLogged) user = lvitem;
                             }
                             if (user != null)
                             {

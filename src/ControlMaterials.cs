@@ -128,7 +128,7 @@ namespace PelviRel
 			{
 				mEmployeeUpdated = Employee.mUpdated;
 				cDataView.ClearData();
-				cGroup.ClearSelecion();
+				cGroup.ClearSelection();
 			}
 
 			cGroup.Select();

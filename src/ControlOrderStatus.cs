@@ -150,7 +150,7 @@ namespace PelviRel
                 // Rows and the group selection hold Employee objects from before the change, so
                 // they are dropped rather than reused.
                 cDataView.ClearData();
-                cGroup.ClearSelecion();
+                cGroup.ClearSelection();
             }
             cGroup.Select();
             // The timer runs only while the module is visible and auto update is checked.

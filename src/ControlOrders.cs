@@ -22,8 +22,8 @@ namespace PelviRel
 		private List<Order> mOrders = new List<Order>();
 		private TimeSpan mTotalTime = new TimeSpan();
 		private TimeSpan mTotalNight = new TimeSpan();
-		private float mTotalBPH1 = 0;
-		private float mTotalBPH2 = 0;
+		private float mTotalBHP1 = 0;
+		private float mTotalBHP2 = 0;
 		public static DataStreamGroup mData = null;
 		private long mGroupUpdated = 0;
 		private long mEmployeeUpdated = 0;
@@ -173,7 +173,7 @@ namespace PelviRel
 			{
 				mEmployeeUpdated = Employee.mUpdated;
 				cDataView.ClearData();
-				cGroup.ClearSelecion();
+				cGroup.ClearSelection();
 			}
 
 			if (mOrderUpdated != Order.mUpdated)
@@ -383,8 +383,8 @@ namespace PelviRel
 			cDataView.ClearData();
 			mTotalTime = new TimeSpan();
 			mTotalNight = new TimeSpan();
-			mTotalBPH1 = 0;
-			mTotalBPH2 = 0;
+			mTotalBHP1 = 0;
+			mTotalBHP2 = 0;
 
 			int index = 0;
 			foreach (ProductionPeriod period in mPeriods)
@@ -451,8 +451,8 @@ namespace PelviRel
 
 			mTotalTime = mTotalTime.Add(period.Time);
 			mTotalNight = mTotalNight.Add(night);
-			mTotalBPH1 += bhp1;
-			mTotalBPH2 += bhp2;
+			mTotalBHP1 += bhp1;
+			mTotalBHP2 += bhp2;
 		}
 
 		private void AddRowSummary()
@@ -469,8 +469,8 @@ namespace PelviRel
 			row.Add("");
 			row.Add(Helper.ToTimeSpan(mTotalTime));
 			row.Add(Helper.ToTimeSpan(mTotalNight));
-			row.Add(mTotalBPH1 != 0 ? mTotalBPH1.ToString("F4") : "");
-			row.Add(mTotalBPH2 != 0 ? mTotalBPH2.ToString("F4") : "");
+			row.Add(mTotalBHP1 != 0 ? mTotalBHP1.ToString("F4") : "");
+			row.Add(mTotalBHP2 != 0 ? mTotalBHP2.ToString("F4") : "");
 			row.Add("");
 
 			cDataView.SetRowSummary(row);
@@ -482,8 +482,8 @@ namespace PelviRel
 			// index, and its old time and allowances leave the totals before the new ones enter.
 			mTotalTime = mTotalTime.Subtract((TimeSpan)row.mCells[7].mTag);
 			mTotalNight = mTotalNight.Subtract((TimeSpan)row.mCells[8].mTag);
-			mTotalBPH1 -= (float)row.mCells[9].mTag;
-			mTotalBPH2 -= (float)row.mCells[10].mTag;
+			mTotalBHP1 -= (float)row.mCells[9].mTag;
+			mTotalBHP2 -= (float)row.mCells[10].mTag;
 			int index = (int)row.mCells[1].mTag;
 			row.mCells.Clear();
 			FillRow(row, (ProductionPeriod)row.mTag, index);
@@ -500,7 +500,7 @@ namespace PelviRel
 		}
 
 		/// <summary>
-		/// Night time is counted inside the window from Settings.mNightForm to Settings.mNightTo
+		/// Night time is counted inside the window from Settings.mNightFrom to Settings.mNightTo
 		/// minutes after midnight of the day the period begins, and inside the same window of the
 		/// day before, which reaches into that day when it passes midnight. Periods that fail
 		/// IsOk count no night time. Example: with a window of 0 to 360 (00:00–06:00), a period
@@ -518,7 +518,7 @@ namespace PelviRel
 
 		private TimeSpan CountNight(ProductionPeriod period, DateTime date)
 		{
-			DateTime mnF = new DateTime(date.Year, date.Month, date.Day, 0, 0, 0).AddMinutes(Settings.mNightForm);
+			DateTime mnF = new DateTime(date.Year, date.Month, date.Day, 0, 0, 0).AddMinutes(Settings.mNightFrom);
 			DateTime mnT = new DateTime(date.Year, date.Month, date.Day, 0, 0, 0).AddMinutes(Settings.mNightTo);
 
 			DateTime pF = period.mBegin.mMain.mDateTime;

@@ -42,7 +42,7 @@ namespace PelviRel
             // The stored minute count is added to a fixed base day, so a value above 1440 lands on
             // the next day and the picker still shows only its hour and minute. A stored 1800
             // displays as 06:00.
-            this.dateTimePickerFrom.Value = new DateTime(2000, 1, 1).AddMinutes(Settings.mNightForm);
+            this.dateTimePickerFrom.Value = new DateTime(2000, 1, 1).AddMinutes(Settings.mNightFrom);
             this.dateTimePickerTo.Value = new DateTime(2000, 1, 1).AddMinutes(Settings.mNightTo);
             this.textBoxOrderProductionData1.Text = Settings.mOrderProductionData1;
             this.textBoxOrderProductionData2.Text = Settings.mOrderProductionData2;
@@ -104,12 +104,12 @@ namespace PelviRel
         private void dateTimePickerFrom_ValueChanged(object sender, EventArgs e)
         {
             if (this.mUpdate) return;
-            Settings.mNightForm = this.dateTimePickerFrom.Value.Hour * 60 + this.dateTimePickerFrom.Value.Minute;
+            Settings.mNightFrom = this.dateTimePickerFrom.Value.Hour * 60 + this.dateTimePickerFrom.Value.Minute;
             // Times at or before 12:00 (720 minutes) are pushed past midnight by 1440, so an end
             // of 06:00 is stored as 1800 while a start of 22:00 stays 1320. This keeps the end of
             // a night that crosses midnight numerically greater than its start.
-            if (Settings.mNightForm <= 720) Settings.mNightForm += 1440;
-            Parameter.Set("NightFrom", Settings.mNightForm.ToString());
+            if (Settings.mNightFrom <= 720) Settings.mNightFrom += 1440;
+            Parameter.Set("NightFrom", Settings.mNightFrom.ToString());
         }
 
         private void dateTimePickerTo_ValueChanged(object sender, EventArgs e)

@@ -22,7 +22,7 @@ namespace PelviRel
             CloseSelect();
 
             // Night times are minutes, those up to 12:00 shifted by 1440 (ControlProperties).
-            Settings.mNightForm = Helper.ParseInt(Get("NightFrom", null), Settings.mNightForm);
+            Settings.mNightFrom = Helper.ParseInt(Get("NightFrom", null), Settings.mNightFrom);
             Settings.mNightTo = Helper.ParseInt(Get("NightTo", null), Settings.mNightTo);
             Settings.mOrderProductionData1 = Get("OrderProductionData1", Settings.mOrderProductionData1);
             Settings.mOrderProductionData2 = Get("OrderProductionData2", Settings.mOrderProductionData2);

@@ -16,11 +16,11 @@ namespace PelviRel
         public static string mFilename = "Settings.dat";
 
         public static string mBasePath = "";
-        public static string mUserLoged = "";
+        public static string mUserLogged = "";
         public static bool mTrial = false;
 
         // Pora nocna w minutach od północy; godziny do 12:00 są przesunięte o dobę (06:00 = 1800)
-        public static int mNightForm = 22 * 60;
+        public static int mNightFrom = 22 * 60;
         public static int mNightTo = 6 * 60 + 1440;
 
         public static string mOrderProductionData1 = "";
@@ -53,7 +53,7 @@ namespace PelviRel
                         item.Get(ref mBasePath);
                         break;
                     case "User":
-                        item.Get(ref mUserLoged);
+                        item.Get(ref mUserLogged);
                         break;
                     case "Forms":
                         FormData.Load((DataStreamGroup)item);
@@ -68,11 +68,11 @@ namespace PelviRel
         public static void Save()
         {
             if (User.mLogged != null)
-                mUserLoged = User.mLogged.FullName;
+                mUserLogged = User.mLogged.FullName;
 
             DataStream stream = new DataStream();
             stream.AddData("Base", mBasePath);
-            stream.AddData("User", mUserLoged);
+            stream.AddData("User", mUserLogged);
             FormData.Save(stream);
             Module.Save(stream);
 

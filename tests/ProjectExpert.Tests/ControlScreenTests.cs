@@ -285,7 +285,7 @@ namespace PelviRel.Tests
 
             // A new start: FormMain's Load reads the settings file.
             Settings.mBasePath = "";
-            Settings.mUserLoged = "";
+            Settings.mUserLogged = "";
             ControlProductions.mData = null;
             // The main window of the other tests is kept for them.
             FormMain main = FormMain.mInstance;
@@ -295,7 +295,7 @@ namespace PelviRel.Tests
                 {
                     form.Show();
                     Assert.Equal(basePath, Settings.mBasePath);
-                    Assert.Equal("Kierownik", Settings.mUserLoged);
+                    Assert.Equal("Kierownik", Settings.mUserLogged);
 
                     ControlLicence licence = null;
                     App.Pump(() => (licence = Module.mInit.Controls.OfType<ControlLicence>().FirstOrDefault()) != null);

@@ -119,7 +119,7 @@ namespace PelviRel.Tests
         public void ParametersSetAreReadBackIntoSettingsAndExpert()
         {
             Db.Open();
-            int nightFrom = Settings.mNightForm;
+            int nightFrom = Settings.mNightFrom;
             try
             {
                 Parameter.Set("NightFrom", "1380");
@@ -128,11 +128,11 @@ namespace PelviRel.Tests
                 Parameter.Set("BarcodePrinter", null);
                 Parameter.Set("CompanyName", "Firma Sp. z o.o.");
                 Parameter.Set("Trial", "45");
-                Settings.mNightForm = 0;
+                Settings.mNightFrom = 0;
                 Expert.Init();
 
                 Parameter.Select();
-                Assert.Equal(1390, Settings.mNightForm);
+                Assert.Equal(1390, Settings.mNightFrom);
                 Assert.Equal("Kolor", Settings.mOrderProductionData2);
                 Assert.Equal("", Settings.mBarcodePrinter);
                 Assert.Equal("Firma Sp. z o.o.", Expert.mCompanyName);
@@ -140,7 +140,7 @@ namespace PelviRel.Tests
             }
             finally
             {
-                Settings.mNightForm = nightFrom;
+                Settings.mNightFrom = nightFrom;
                 Settings.mOrderProductionData2 = "";
                 Expert.Init();
             }

@@ -215,7 +215,7 @@ namespace PelviRel.Tests
         public void KontrolaCzynnosciCountsNightTimeAndBhpOfCompletePeriodsAndRedrawsAnEditedOne()
         {
             Db.Open();
-            Settings.mNightForm = 22 * 60;
+            Settings.mNightFrom = 22 * 60;
             Settings.mNightTo = 6 * 60 + 1440;
             Employee jan = App.NewEmployee("Nowak Jan");
             Order cutting = NewOrder("Cięcie", "CIE", 0.5f, 0.25f);

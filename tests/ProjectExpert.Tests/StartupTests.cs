@@ -122,7 +122,7 @@ namespace PelviRel.Tests
                     App.Pump(() => asked);
             });
             // Closing kept the logged user's name, which the next tests' login list must not find.
-            Settings.mUserLoged = "";
+            Settings.mUserLogged = "";
         }
 
         private static FormMain Start()
