@@ -63,7 +63,7 @@ namespace PelviRel
         /// </summary>
         public bool IsSetTime()
         {
-            return (mNorm || mWork) ? true : false;
+            return mNorm || mWork;
         }
 
         private static string mTable = "Absences";

@@ -284,7 +284,7 @@ namespace PelviRel
         /// </summary>
         private void Edit( object sender, EventArgs e )
         {
-            if ( User.CanEditCards() == false )
+            if ( !User.CanEditCards() )
             {
                 return;
             }
@@ -317,7 +317,7 @@ namespace PelviRel
             DataViewCell cell,
             string data )
         {
-            if ( User.CanEditCards() == false )
+            if ( !User.CanEditCards() )
             {
                 return;
             }
@@ -363,7 +363,7 @@ namespace PelviRel
         /// </summary>
         private void contextMenuStrip_Opening( object sender, System.ComponentModel.CancelEventArgs e )
         {
-            if ( User.CanEditCards() == false )
+            if ( !User.CanEditCards() )
             {
                 menuItemEdit.Enabled = false;
             }
@@ -476,7 +476,7 @@ namespace PelviRel
         /// </summary>
         public override void ExportPdf()
         {
-            if ( Export.ShowSaveFileDialogPdf( this.mTitle ) == true )
+            if ( Export.ShowSaveFileDialogPdf( this.mTitle ) )
             {
                 Template.MakePdf( GetTemplateActiveFullname() );
             }
@@ -487,7 +487,7 @@ namespace PelviRel
         /// </summary>
         public override void ExportXls()
         {
-            if ( Export.ShowSaveFileDialogXls( this.mTitle ) == true )
+            if ( Export.ShowSaveFileDialogXls( this.mTitle ) )
             {
                 // The Excel export calls must keep this order: prepare, add a sheet, set column
                 // widths, write the title, write the data, then save.
@@ -505,7 +505,7 @@ namespace PelviRel
         /// </summary>
         public override void ExportTxt()
         {
-            if ( Export.ShowSaveFileDialogTxt( this.mTitle ) == true )
+            if ( Export.ShowSaveFileDialogTxt( this.mTitle ) )
             {
                 Export.TextPrepare();
                 Export.TextTitle( this.mTitle );

@@ -223,7 +223,7 @@ namespace PelviRel {
             cDataViewPeriods.ClearData();
             // With any employee selected, the tables get an extra employee column so rows from
             // different people can be told apart.
-            FillTree(mEmployee == null? true : false);
+            FillTree(mEmployee == null);
             cDataViewEvents.UpdateData();
             cDataViewPeriods.UpdateData();
         }
@@ -448,8 +448,8 @@ namespace PelviRel {
                     ProductionEvent evt = (ProductionEvent)cDataViewEvents.mSelectedItem.mTag;
                     // Clearing applies only to corrected or removed events. Removing is offered
                     // only for events not already removed.
-                    menuItemClearEvent.Enabled = evt.IsCorrected() || evt.IsRemoved() ? true : false;
-                    menuItemRemoveEvent.Enabled = evt.IsRemoved() ? false : true;
+                    menuItemClearEvent.Enabled = evt.IsCorrected() || evt.IsRemoved();
+                    menuItemRemoveEvent.Enabled = !evt.IsRemoved();
                 } else {
                     menuItemEditEvent.Enabled = false;
                     menuItemClearEvent.Enabled = false;

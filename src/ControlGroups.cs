@@ -183,7 +183,7 @@ namespace PelviRel
         private void contextMenuStrip_Opening(object sender, CancelEventArgs e)
         {
             // With no selection only a top-level group can be added.
-            bool b = treeView.SelectedNode != null ? true : false;
+            bool b = treeView.SelectedNode != null;
             menuItemAddSubgroup.Enabled = b;
             menuItemRename.Enabled = b;
             menuItemRemove.Enabled = b;

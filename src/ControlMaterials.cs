@@ -164,7 +164,7 @@ namespace PelviRel
 
 			mEmployee = employee;
 
-			cDataView.SetColumnVisible(2, mEmployee != null ? false : true);
+			cDataView.SetColumnVisible(2, mEmployee == null);
 			cDataView.ClearDataAndUpdate();
 		}
 
@@ -185,7 +185,7 @@ namespace PelviRel
 
 				// The column is hidden while the production is fixed, because every row would
 				// show the same value.
-				cDataView.SetColumnVisible(3, mProduction != null ? false : true);
+				cDataView.SetColumnVisible(3, mProduction == null);
 				cDataView.ClearDataAndUpdate();
 			}
 		}
@@ -429,7 +429,7 @@ namespace PelviRel
 				return false;
 
 			int index = GetTemplateTableDataIndex(table, data);
-			return index != -1 && cDataView.mColumns[index].mVisible ? true : false;
+			return index != -1 && cDataView.mColumns[index].mVisible;
 		}
 
 		public override bool HaveTemplateTableSummary()

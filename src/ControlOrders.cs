@@ -249,7 +249,7 @@ namespace PelviRel
 
 			mEmployee = employee;
 
-			cDataView.SetColumnVisible(1, mEmployee != null ? false : true);
+			cDataView.SetColumnVisible(1, mEmployee == null);
 			cDataView.ClearData();
 		}
 
@@ -273,7 +273,7 @@ namespace PelviRel
 				// The column shown as "Zlecenie" holds the production, "Przewodnik" holds the
 				// action and "Czynność" holds the order. A column is hidden while its filter is
 				// fixed, because every row would show the same value.
-				cDataView.SetColumnVisible(2, mProduction != null ? false : true);
+				cDataView.SetColumnVisible(2, mProduction == null);
 				cDataView.ClearDataAndUpdate();
 			}
 		}
@@ -286,7 +286,7 @@ namespace PelviRel
 
 			mAction = action;
 
-			cDataView.SetColumnVisible(3, action != null ? false : true);
+			cDataView.SetColumnVisible(3, action == null);
 			cDataView.ClearDataAndUpdate();
 		}
 
@@ -323,7 +323,7 @@ namespace PelviRel
 				mOrder = order;
 				buttonOrder.Text = mOrder != null ? mOrder.Description : "- Dowolna -";
 
-				cDataView.SetColumnVisible(4, order != null ? false : true);
+				cDataView.SetColumnVisible(4, order == null);
 				cDataView.ClearDataAndUpdate();
 			}
 		}
@@ -547,7 +547,7 @@ namespace PelviRel
 			if (!User.CanEditOrders())
 				menuItemEdit.Enabled = false;
 			else
-				menuItemEdit.Enabled = cDataView.mSelectedItem != null ? true : false;
+				menuItemEdit.Enabled = cDataView.mSelectedItem != null;
 		}
 
 		private void menuItemEdit_Click(object sender, EventArgs e)
@@ -786,7 +786,7 @@ namespace PelviRel
 				return false;
 
 			int index = GetTemplateTableDataIndex(table, data);
-			return index != -1 && cDataView.mColumns[index].mVisible ? true : false;
+			return index != -1 && cDataView.mColumns[index].mVisible;
 		}
 
 		public override bool HaveTemplateTableSummary()

@@ -173,7 +173,7 @@ namespace PelviRel
 
 		private void contextMenuStrip_Opening(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			menuItemEdit.Enabled = (cDataView.mSelectedItem == null ? false : true);
+			menuItemEdit.Enabled = cDataView.mSelectedItem != null;
 		}
 
 		private void menuItemAdd_Click(object sender, EventArgs e)

@@ -618,7 +618,7 @@ namespace PelviRel
 			int column = GetTemplateTableDataIndex(table, data);
 
             // Hidden columns are left out of template output.
-            if (column == -1 || cDataView.mColumns[column].mVisible == false) return false;
+            if (column == -1 || !cDataView.mColumns[column].mVisible) return false;
 
 			return true;
 		}

@@ -36,72 +36,71 @@ namespace PelviRel
         /// </summary>
         public static ControlModule Get(string name)
         {
-            string str;
-            if ((str = name) != null)
+            if (name != null)
             {
-                if (!(str != "Init"))
+                if (name == "Init")
                 {
                     return mInit;
                 }
-                if (!(str != "Settings"))
+                if (name == "Settings")
                 {
                     return mSettings;
                 }
-                if (!(str != "Users"))
+                if (name == "Users")
                 {
                     return mSettings.cUsers;
                 }
-                if (!(str != "Employees"))
+                if (name == "Employees")
                 {
                     return mEmployees;
                 }
-                if (!(str != "Cards"))
+                if (name == "Cards")
                 {
                     return mCards;
                 }
-                if (!(str != "Companies"))
+                if (name == "Companies")
                 {
                     return mCompanies;
                 }
-                if (!(str != "Events"))
+                if (name == "Events")
                 {
                     return mEvents;
                 }
-                if (!(str != "Order"))
+                if (name == "Order")
                 {
                     return mOrder;
                 }
-                if (!(str != "Material"))
+                if (name == "Material")
                 {
                     return mMaterial;
                 }
-                if (!(str != "OrderStatus"))
+                if (name == "OrderStatus")
                 {
                     return mOrderStatus;
                 }
-                if (!(str != "Orders"))
+                if (name == "Orders")
                 {
                     return mOrders;
                 }
-                if (!(str != "Materials"))
+                if (name == "Materials")
                 {
                     return mMaterials;
                 }
                 // OrderProduction, OrderProductionAction and OrderProductionMaterial are never
                 // assigned in this class, so they stay null here unless set elsewhere.
-                if (!(str != "OrderProduction"))
+                if (name == "OrderProduction")
                 {
                     return mOrderProduction;
                 }
-                if (!(str != "OrdersProduction"))
+                if (name == "OrdersProduction")
                 {
                     return mOrdersProduction;
                 }
-                if (!(str != "OrderProductionAction"))
+                if (name == "OrderProductionAction")
                 {
                     return mOrderProductionAction;
                 }
-                if (!(str != "OrderProductionMaterial"))
+                if (name == "OrderProductionMaterial")
                 {
                     return mOrderProductionMaterial;
                 }
@@ -157,48 +156,47 @@ namespace PelviRel
         {
             foreach (DataStreamItem item in group.mItems)
             {
-                string str = item.mName;
-                if (str == "Users")
+                if (item.mName == "Users")
                 {
                     ControlUsers.mData = (DataStreamGroup) item;
                 }
-                else if (str == "Employees")
+                else if (item.mName == "Employees")
                 {
                     ControlEmployees.mData = (DataStreamGroup) item;
                 }
-                else if (str == "Cards")
+                else if (item.mName == "Cards")
                 {
                     ControlCards.mData = (DataStreamGroup) item;
                 }
-                else if (str == "Companies")
+                else if (item.mName == "Companies")
                 {
                     ControlCompanies.mData = (DataStreamGroup) item;
                 }
-                else if (str == "Events")
+                else if (item.mName == "Events")
                 {
                     ControlEvents.mData = (DataStreamGroup) item;
                 }
-                else if (str == "Order")
+                else if (item.mName == "Order")
                 {
                     ControlOrder.mData = (DataStreamGroup) item;
                 }
-                else if (str == "Material")
+                else if (item.mName == "Material")
                 {
                     ControlMaterial.mData = (DataStreamGroup) item;
                 }
-                else if (str == "OrderStatus")
+                else if (item.mName == "OrderStatus")
                 {
                     ControlOrderStatus.mData = (DataStreamGroup) item;
                 }
-                else if (str == "Orders")
+                else if (item.mName == "Orders")
                 {
                     ControlOrders.mData = (DataStreamGroup) item;
                 }
-                else if (str == "Materials")
+                else if (item.mName == "Materials")
                 {
                     ControlMaterials.mData = (DataStreamGroup) item;
                 }
-                else if (str == "OrdersProduction")
+                else if (item.mName == "OrdersProduction")
                 {
                     ControlProductions.mData = (DataStreamGroup) item;
                 }
@@ -316,52 +314,51 @@ namespace PelviRel
         public static void Show(string name)
         {
             ControlModule module = null;
-            string str = name;
-            if (str == "Init")
+            if (name == "Init")
             {
                 module = mInit;
             }
-            else if (str == "Settings")
+            else if (name == "Settings")
             {
                 module = mSettings;
             }
-            else if (str == "Employees")
+            else if (name == "Employees")
             {
                 module = mEmployees;
             }
-            else if (str == "Cards")
+            else if (name == "Cards")
             {
                 module = mCards;
             }
-            else if (str == "Companies")
+            else if (name == "Companies")
             {
                 module = mCompanies;
             }
-            else if (str == "Events")
+            else if (name == "Events")
             {
                 module = mEvents;
             }
-            else if (str == "Order")
+            else if (name == "Order")
             {
                 module = mOrder;
             }
-            else if (str == "Material")
+            else if (name == "Material")
             {
                 module = mMaterial;
             }
-            else if (str == "OrderStatus")
+            else if (name == "OrderStatus")
             {
                 module = mOrderStatus;
             }
-            else if (str == "Orders")
+            else if (name == "Orders")
             {
                 module = mOrders;
             }
-            else if (str == "Materials")
+            else if (name == "Materials")
             {
                 module = mMaterials;
             }
-            else if (str == "OrdersProduction")
+            else if (name == "OrdersProduction")
             {
                 module = mOrdersProduction;
             }
@@ -389,8 +386,7 @@ namespace PelviRel
         public static void Select(string name)
         {
             Button buttonOrders;
-            string str;
-            if (((str = name) != null) && !(str != "Orders"))
+            if (name == "Orders")
             {
                 buttonOrders = FormMain.mInstance.buttonOrders;
             }

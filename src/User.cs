@@ -209,12 +209,12 @@ namespace PelviRel
 
         public static Boolean IsAdminLogged()
         {
-            return mLogged.mId == 1 ? true : false;
+            return mLogged.mId == 1;
         }
 
         public static Boolean HaveBaseAnyGroup()
         {
-            return mLogged.mGroup.mId == 0 ? true : false;
+            return mLogged.mGroup.mId == 0;
         }
 
         public static Boolean CanEditEmployees()
