@@ -1187,56 +1187,56 @@ namespace PelviRel
 			switch (mSelectionType)
 			{
 				case Sel.Cell:
-					int col1 = ((DataViewCell)mSelection[0]).mColumn.mIndex;
-					int col2 = ((DataViewCell)mSelection[0]).mColumn.mIndex;
-					int row1 = ((DataViewCell)mSelection[0]).mRow.mIndex;
-					int row2 = ((DataViewCell)mSelection[0]).mRow.mIndex;
+					int cellColS = ((DataViewCell)mSelection[0]).mColumn.mIndex;
+					int cellColE = ((DataViewCell)mSelection[0]).mColumn.mIndex;
+					int cellRowS = ((DataViewCell)mSelection[0]).mRow.mIndex;
+					int cellRowE = ((DataViewCell)mSelection[0]).mRow.mIndex;
 					foreach (DataViewCell cell in mSelection)
 					{
-						if (col1 > cell.mColumn.mIndex) col1 = cell.mColumn.mIndex;
-						if (col2 < cell.mColumn.mIndex) col2 = cell.mColumn.mIndex;
-						if (row1 > cell.mRow.mIndex) row1 = cell.mRow.mIndex;
-						if (row2 < cell.mRow.mIndex) row2 = cell.mRow.mIndex;
+						if (cellColS > cell.mColumn.mIndex) cellColS = cell.mColumn.mIndex;
+						if (cellColE < cell.mColumn.mIndex) cellColE = cell.mColumn.mIndex;
+						if (cellRowS > cell.mRow.mIndex) cellRowS = cell.mRow.mIndex;
+						if (cellRowE < cell.mRow.mIndex) cellRowE = cell.mRow.mIndex;
 					}
-					cols = col2 - col1 + 1;
-					rows = row2 - row1 + 1;
+					cols = cellColE - cellColS + 1;
+					rows = cellRowE - cellRowS + 1;
 					data = new DataViewCell[rows, cols];
-					foreach (DataViewCell cell in mSelection) data[cell.mRow.mIndex - row1, cell.mColumn.mIndex - col1] = cell;
+					foreach (DataViewCell cell in mSelection) data[cell.mRow.mIndex - cellRowS, cell.mColumn.mIndex - cellColS] = cell;
 					break;
 
 				case Sel.Row:
-					int row3 = ((DataViewRow)mSelection[0]).mIndex;
-					int row4 = ((DataViewRow)mSelection[0]).mIndex;
+					int rowS = ((DataViewRow)mSelection[0]).mIndex;
+					int rowE = ((DataViewRow)mSelection[0]).mIndex;
 					foreach (DataViewRow row in mSelection)
 					{
-						if (row3 > row.mIndex) row3 = row.mIndex;
-						if (row4 < row.mIndex) row4 = row.mIndex;
+						if (rowS > row.mIndex) rowS = row.mIndex;
+						if (rowE < row.mIndex) rowE = row.mIndex;
 					}
 					// Row copies keep all columns, placed by column index, so the array width is
 					// the first row's cell count.
 					cols = ((DataViewRow)mSelection[0]).mCells.Count;
-					rows = row4 - row3 + 1;
+					rows = rowE - rowS + 1;
 					data = new DataViewCell[rows, cols];
 					foreach (DataViewRow row in mSelection)
-						foreach (DataViewCell cell in row.mCells) data[row.mIndex - row3, cell.mColumn.mIndex] = cell;
+						foreach (DataViewCell cell in row.mCells) data[row.mIndex - rowS, cell.mColumn.mIndex] = cell;
 					break;
 
 				case Sel.Column:
-					int col3 = ((DataViewColumn)mSelection[0]).mIndex;
-					int col4 = ((DataViewColumn)mSelection[0]).mIndex;
+					int colS = ((DataViewColumn)mSelection[0]).mIndex;
+					int colE = ((DataViewColumn)mSelection[0]).mIndex;
 					foreach (DataViewColumn column in mSelection)
 					{
-						if (col3 > column.mIndex) col3 = column.mIndex;
-						if (col4 < column.mIndex) col4 = column.mIndex;
+						if (colS > column.mIndex) colS = column.mIndex;
+						if (colE < column.mIndex) colE = column.mIndex;
 					}
-					cols = col4 - col3 + 1;
+					cols = colE - colS + 1;
 					rows = mRows.Count;
 					data = new DataViewCell[rows, cols];
 					// Column copies index rows by mIndex, which relies on row indexes matching
 					// their list positions.
 					foreach (DataViewColumn column in mSelection)
 						foreach (DataViewRow row in mRows)
-							data[row.mIndex, column.mIndex - col3] = row.mCells[column.mIndex];
+							data[row.mIndex, column.mIndex - colS] = row.mCells[column.mIndex];
 					break;
 			}
 		}

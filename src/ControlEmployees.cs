@@ -274,11 +274,11 @@ namespace PelviRel
                     break;
 
                 case 2:
-                    FormGroup form0 = new FormGroup(employee.mGroup);
-                    if (form0.ShowDialog(this) == DialogResult.OK)
+                    FormGroup formGroup = new FormGroup(employee.mGroup);
+                    if (formGroup.ShowDialog(this) == DialogResult.OK)
                     {
-                        cell.mText = form0.mSelected.mName;
-                        employee.SetGroup(form0.mSelected);
+                        cell.mText = formGroup.mSelected.mName;
+                        employee.SetGroup(formGroup.mSelected);
                         employee.Update(Employee.Base.Group);
                         // The employee moved out of the displayed group, so the row is removed.
                         if (!employee.mGroup.Contain(cGroup.mSelected))
@@ -299,8 +299,8 @@ namespace PelviRel
                     break;
 
                 case 4:
-                    FormCardSet form1 = new FormCardSet(employee);
-                    if (form1.ShowDialog(this) == DialogResult.OK)
+                    FormCardSet formCardSet = new FormCardSet(employee);
+                    if (formCardSet.ShowDialog(this) == DialogResult.OK)
                         cell.mText = employee.GetCard();
                     break;
             }
@@ -312,20 +312,20 @@ namespace PelviRel
         void CopyCell(object sender, DataViewCell copy, DataViewCell paste)
         {
             if (!User.CanEditEmployees()) return;
-            Employee cop = (Employee)copy.mRow.mTag;
-            Employee pas = (Employee)paste.mRow.mTag;
+            Employee copyEmployee = (Employee)copy.mRow.mTag;
+            Employee pasteEmployee = (Employee)paste.mRow.mTag;
 
             switch (paste.mColumn.mIndex)
             {
                 case 2:
-                    pas.SetGroup(cop.mGroup);
-                    pas.Update(Employee.Base.Group);
+                    pasteEmployee.SetGroup(copyEmployee.mGroup);
+                    pasteEmployee.Update(Employee.Base.Group);
                     paste.mText = copy.mText;
                     break;
 
                 case 3:
-                    pas.SetOffice(cop.mOffice);
-                    pas.Update(Employee.Base.Office);
+                    pasteEmployee.SetOffice(copyEmployee.mOffice);
+                    pasteEmployee.Update(Employee.Base.Office);
                     paste.mText = copy.mText;
                     break;
             }

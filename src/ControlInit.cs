@@ -157,7 +157,7 @@ namespace PelviRel
                             FormMain.mInstance.SetModuleTitle("Logowanie ...");
                             panelInit.Visible = false;
                             panelPassword.Visible = true;
-                            ListViewItem user = null;
+                            ListViewItem lastLoggedItem = null;
                             foreach (User item in User.mList)
                             {
                                 ListViewItem lvitem = listView.Items.Add(item.FullName);
@@ -168,12 +168,12 @@ namespace PelviRel
                                     lvitem.Font = new Font(lvitem.Font, FontStyle.Bold);
                                 // The user who logged in last is preselected; with no match the
                                 // first row is selected instead.
-                                if (item.FullName == Settings.mUserLogged) user = lvitem;
+                                if (item.FullName == Settings.mUserLogged) lastLoggedItem = lvitem;
                             }
-                            if (user != null)
+                            if (lastLoggedItem != null)
                             {
-                                user.Selected = true;
-                                user.EnsureVisible();
+                                lastLoggedItem.Selected = true;
+                                lastLoggedItem.EnsureVisible();
                             }                            
                             else if (listView.Items.Count > 0)
                                 listView.Items[0].Selected = true;

@@ -433,12 +433,12 @@ namespace PelviRel
 		
 		public override void GetBarcodeData(ControlTemplateItem item)
 		{
-			ControlTemplateBarcode item2 = (ControlTemplateBarcode)item;
+			ControlTemplateBarcode barcode = (ControlTemplateBarcode)item;
 			// Cleared first, so repeated calls do not add the same labels twice. Labels follow
 			// Order.mList order, not the sorting in the view.
-			item2.mTemplates.Clear();
+			barcode.mTemplates.Clear();
 			foreach (Order order in Order.mList)
-				item2.mTemplates.Add(new TemplateBarcodeData(
+				barcode.mTemplates.Add(new TemplateBarcodeData(
 				order.mName, order.mBarcode, false));
 		}
 		

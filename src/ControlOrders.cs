@@ -518,25 +518,25 @@ namespace PelviRel
 
 		private TimeSpan CountNight(ProductionPeriod period, DateTime date)
 		{
-			DateTime mnF = new DateTime(date.Year, date.Month, date.Day, 0, 0, 0).AddMinutes(Settings.mNightFrom);
-			DateTime mnT = new DateTime(date.Year, date.Month, date.Day, 0, 0, 0).AddMinutes(Settings.mNightTo);
+			DateTime nightFrom = new DateTime(date.Year, date.Month, date.Day, 0, 0, 0).AddMinutes(Settings.mNightFrom);
+			DateTime nightTo = new DateTime(date.Year, date.Month, date.Day, 0, 0, 0).AddMinutes(Settings.mNightTo);
 
-			DateTime pF = period.mBegin.mMain.mDateTime;
-			DateTime pT = period.mEnd.mMain.mDateTime;
+			DateTime periodFrom = period.mBegin.mMain.mDateTime;
+			DateTime periodTo = period.mEnd.mMain.mDateTime;
 
-			if (pF <= mnF && pT >= mnT)
-				return mnT - mnF;
+			if (periodFrom <= nightFrom && periodTo >= nightTo)
+				return nightTo - nightFrom;
 
-			// This case is reached only when the period ends before mnT, because the covering case
+			// This case is reached only when the period ends before nightTo, because the covering case
 			// above has already failed.
-			if (pF <= mnF && pT >= mnF )
-				return pT - mnF;
+			if (periodFrom <= nightFrom && periodTo >= nightFrom )
+				return periodTo - nightFrom;
 
-			if (pF > mnF && pT < mnT)
-				return pT - pF;
+			if (periodFrom > nightFrom && periodTo < nightTo)
+				return periodTo - periodFrom;
 
-			if (pF <= mnT && pT >= mnT)
-				return mnT - pF;
+			if (periodFrom <= nightTo && periodTo >= nightTo)
+				return nightTo - periodFrom;
 
 			return new TimeSpan();
 		}

@@ -556,10 +556,10 @@ namespace PelviRel
             // name
             g.DrawString(data ? mTemplates[mRowIndex].mTemplates[mRowOrderIndex].mName : "Podgrupa", mFontSubgroup, mFontSubgroupBrush, new RectangleF(x + 6, y + 1, mNameWidth - 5, mSubgroupHeight), mFontSubgroupFormat);
             // data
-            string dataTest = data ? mTemplates[mRowIndex].mTemplates[mRowOrderIndex].mBarcode : "ABCDEFGH";
-            int w = (int)Barcode.GetWidth(dataTest, 2);
+            string barcode = data ? mTemplates[mRowIndex].mTemplates[mRowOrderIndex].mBarcode : "ABCDEFGH";
+            int w = (int)Barcode.GetWidth(barcode, 2);
             int h = (mSubgroupHeight - mBarcodeSubgroupHeight) / 2;
-            Barcode.Generate(dataTest, g, x + mNameWidth + mDataWidth - w - 30, y + h + 2, mSubgroupHeight - h * 2 - 3, 2);
+            Barcode.Generate(barcode, g, x + mNameWidth + mDataWidth - w - 30, y + h + 2, mSubgroupHeight - h * 2 - 3, 2);
 
             // next row
             y += mSubgroupHeight;

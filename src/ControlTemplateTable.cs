@@ -576,7 +576,7 @@ namespace PelviRel
 
         private void contextMenuStrip_Opening(object sender, CancelEventArgs e)
         {
-            bool column = mColumnSelected != -1;
+            bool selected = mColumnSelected != -1;
 
             // Fields of the selected column: the row number and the module's fields of this table.
             menuItemData.DropDownItems.Clear();
@@ -586,12 +586,12 @@ namespace PelviRel
             foreach (string name in data)
             {
                 ToolStripItem item = menuItemData.DropDownItems.Add(name, null, menuItemDataField_Click);
-                if (column && mColumns[mColumnSelected].mData == name) item.Image = Properties.Resources.MenuItemChecked;
+                if (selected && mColumns[mColumnSelected].mData == name) item.Image = Properties.Resources.MenuItemChecked;
                 item = menuItemSummary.DropDownItems.Add(name, null, menuItemSummaryField_Click);
-                if (column && mColumns[mColumnSelected].mSummary == name) item.Image = Properties.Resources.MenuItemChecked;
+                if (selected && mColumns[mColumnSelected].mSummary == name) item.Image = Properties.Resources.MenuItemChecked;
             }
-            menuItemData.Enabled = column;
-            menuItemSummary.Enabled = column;
+            menuItemData.Enabled = selected;
+            menuItemSummary.Enabled = selected;
             menuItemSummary.Visible = mTemplate.HaveTableSummary();
 
             menuItemTable.DropDownItems.Clear();
@@ -602,7 +602,7 @@ namespace PelviRel
             }
             menuItemTable.Visible = menuItemTable.DropDownItems.Count > 1;
 
-            menuItemRemoveColumn.Enabled = column && mColumns.Count > 1;
+            menuItemRemoveColumn.Enabled = selected && mColumns.Count > 1;
         }
 
         private void menuItemDataField_Click(object sender, EventArgs e)
