@@ -404,11 +404,11 @@ namespace PelviRel {
         }
         /// <summary>
         /// Checks run in priority order: removed, then corrected, then added. A removed event that
-        /// was also corrected shows grey. The grey matches mColorRemoved.
+        /// was also corrected shows grey.
         /// </summary>
         private Color GetEventColor(ProductionEvent evt) {
             if (evt.IsRemoved())
-                return Color.FromArgb(170, 170, 170);
+                return mColorRemoved;
             else if (evt.IsCorrected())
                 return Color.FromArgb(228, 211, 228);
             else if (evt.IsAdded())

@@ -174,9 +174,9 @@ namespace PelviRel
 			Material material = (Material)cell.mRow.mTag;
 			switch (cell.mColumn.mIndex)
 			{
-				case 0: material.mName = data; break;
-				case 1: material.mCode = data; break;
-				case 2: material.mBarcode = data; break;
+				case (int)Material.Base.Name: material.mName = data; break;
+				case (int)Material.Base.Code: material.mCode = data; break;
+				case (int)Material.Base.Barcode: material.mBarcode = data; break;
 			}
 			// The column index is cast straight to Material.Base, so the column order set in Init
 			// (name, code, barcode) must match that enum's order.

@@ -189,9 +189,9 @@ namespace PelviRel
 			Order order = (Order)cell.mRow.mTag;
 			switch (cell.mColumn.mIndex)
 			{
-			case 0: order.mName = data; break;
-			case 1: order.mCode = data; break;
-			case 2: order.mBarcode = data; break;
+			case (int)Order.Base.Name: order.mName = data; break;
+			case (int)Order.Base.Code: order.mCode = data; break;
+			case (int)Order.Base.Barcode: order.mBarcode = data; break;
 			}
 			// The column index is cast straight to Order.Base, so the column positions must match
 			// that enum's values.

@@ -539,8 +539,8 @@ namespace PelviRel
                 page.Size = PdfSharp.PageSize.A4;
                 // Uses the same 827 x 1169 numbers as the printed layout so item coordinates can
                 // be drawn unchanged.
-                page.Width = 827;
-                page.Height = 1169;
+                page.Width = mPageWidth;
+                page.Height = mPageHeight;
                 page.Orientation = mPageOrientation == PageOrientation.Vertical ? PdfSharp.PageOrientation.Portrait : PdfSharp.PageOrientation.Landscape;
                 graphics = PdfSharp.Drawing.XGraphics.FromPdfPage(page);
             } while (MakePdfPage(graphics));
@@ -585,8 +585,8 @@ namespace PelviRel
             {
                 page = mPdfDocument.AddPage();
                 page.Size = PdfSharp.PageSize.A4;
-                page.Width = 827;
-                page.Height = 1169;
+                page.Width = mPageWidth;
+                page.Height = mPageHeight;
                 page.Orientation = mPageOrientation == PageOrientation.Vertical ? PdfSharp.PageOrientation.Portrait : PdfSharp.PageOrientation.Landscape;
                 graphics = PdfSharp.Drawing.XGraphics.FromPdfPage(page);
             } while (MakePdfPage(graphics));
