@@ -162,7 +162,7 @@ namespace PelviRel
             if (frm.ShowDialog(this) == DialogResult.OK)
             {
                 // Re-sorted after the update because an edited name can change the row's position.
-                UpdateRow((DataViewRow)(object)cDataView.mSelectedItem, frm.mCompany);
+                UpdateRow((DataViewRow)cDataView.mSelectedItem, frm.mCompany);
                 cDataView.SortRows();
                 cDataView.UpdateData();
             }

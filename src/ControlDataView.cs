@@ -273,8 +273,7 @@ namespace PelviRel
 		public void SetColumnVisible(int index, bool visible)
 		{
 			if (index < 0 || index >= mColumns.Count) return;
-			DataViewColumn column = mColumns[index];
-			column.mVisible = visible;
+			mColumns[index].mVisible = visible;
 			SetColumnsSize();
 		}
 
@@ -626,7 +625,7 @@ namespace PelviRel
 				// Integer division gives the row under the top edge; Ceiling includes a partly
 				// visible row at the bottom, e.g. area 100, offset 40, row 17 gives rows 2 to 7.
 				mRowVisibleFirst = mRowOffset / mRowSize;
-				mRowVisibleLast = (int)Math.Ceiling((double)(mAreaHeight + mRowOffset) / (double)mRowSize) - 1;
+				mRowVisibleLast = (int)Math.Ceiling((double)(mAreaHeight + mRowOffset) / mRowSize) - 1;
 				// Clamp so the visible range never indexes past the last row.
 				if (mRowVisibleLast > mRows.Count - 1) mRowVisibleLast = mRows.Count - 1;
 

@@ -40,13 +40,13 @@ namespace PelviRel {
             // Stores the events view's share of the panel width so a resize keeps the split
             // proportional. For example, the designer sizes give 315 / 614 ≈ 0.513, so a
             // 1000-pixel panel gets an events view about 513 pixels wide.
-            mResizeWidth = (float)cDataViewEvents.Width / (float)panel.Width;
+            mResizeWidth = (float)cDataViewEvents.Width / panel.Width;
         }
         private void ControlEvents_Resize(object sender, EventArgs e) {
             cDataViewEvents.Width = (int)(panel.Width * mResizeWidth);
         }    
         private void splitter_SplitterMoved(object sender, SplitterEventArgs e) {
-            mResizeWidth = (float)cDataViewEvents.Width / (float)panel.Width;
+            mResizeWidth = (float)cDataViewEvents.Width / panel.Width;
         }
         public override void Init() {
             mTemplateName = "Rejestracje";

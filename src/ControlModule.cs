@@ -94,8 +94,7 @@ namespace PelviRel
     //--------------------------------------------------------------------
     public virtual string[] GetTemplateData()
     {
-      string[] ret = new string[0];
-      return ret;
+      return new string[0];
     }
     //--------------------------------------------------------------------
     public virtual string GetTemplateTableData(string table, string data, int row)
@@ -110,8 +109,7 @@ namespace PelviRel
     //--------------------------------------------------------------------
     public virtual string[] GetTableTemplateData(string table)
     {
-      string[] ret = new string[0];
-      return ret;
+      return new string[0];
     }
     //--------------------------------------------------------------------
     public virtual bool CheckTemplateTableRow(string table, int index)
@@ -146,10 +144,9 @@ namespace PelviRel
     public virtual string[] GetTemplateTables()
     {
       // Every module exposes at least one table named "Default" unless it overrides this list.
-      string[] ret = new string[1]{
+      return new string[1]{
         "Default",
       };
-      return ret;
     }
     //--------------------------------------------------------------------
     public virtual bool CheckTemplateTableData(string table, string data)

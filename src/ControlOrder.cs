@@ -241,10 +241,9 @@ namespace PelviRel
 
 		private void menuItemRemove_Click(object sender, EventArgs e)
 		{
-			DialogResult result = System.Windows.Forms.MessageBox.Show(
+			if (MessageBox.Show(
 				this, "Czy na pewno chcesz usunąć czynność?",
-				"Usuń", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-			if (result == DialogResult.Yes)
+				"Usuń", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				foreach (DataViewRow row in cDataView.mSelection)
 				{

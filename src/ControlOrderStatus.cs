@@ -295,7 +295,7 @@ namespace PelviRel
         {
             // The dialog is given the current interval in minutes, and its result is converted
             // back to milliseconds.
-            FormStatusUpdate form = new FormStatusUpdate((int)(timer.Interval / 60000));
+            FormStatusUpdate form = new FormStatusUpdate(timer.Interval / 60000);
             if(form.ShowDialog(this) == DialogResult.OK)
                 timer.Interval = (int)form.numericUpDown.Value * 60000;
         }

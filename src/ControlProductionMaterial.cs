@@ -110,9 +110,7 @@ namespace PelviRel
 
 		void Edit(DataViewRow row)
 		{
-			MaterialEventSet material = (MaterialEventSet)row.mTag;
-
-			FormMaterialEvent f = new FormMaterialEvent(material, null, Employee.mList, mProduction);
+			FormMaterialEvent f = new FormMaterialEvent((MaterialEventSet)row.mTag, null, Employee.mList, mProduction);
 			if (f.ShowDialog(this) == DialogResult.OK)
 			{
 				UpdateRow(row, f.mEvent);

@@ -205,10 +205,9 @@ namespace PelviRel
             Event.Select(from, to);
             MaterialEvent.Select(from, to);
             List<ProductionPeriod> periods = new List<ProductionPeriod>();
-            List<int> employees = ProductionEvent.GetEmployeesId();
             // Periods are built separately from each employee's own events, then pooled. Each
             // order is later reported only on the periods that ProductionPeriod.Get matches to it.
-            foreach (int employeeId in employees) periods.AddRange(ProductionPeriod.Get(ProductionEvent.Get(employeeId)));
+            foreach (int employeeId in ProductionEvent.GetEmployeesId()) periods.AddRange(ProductionPeriod.Get(ProductionEvent.Get(employeeId)));
             // Only rows that passed the current filters are recalculated. Rows are updated without
             // redrawing, and the view is refreshed once at the end.
             foreach (DataViewItem item in cDataView.mRows)

@@ -524,7 +524,7 @@ namespace PelviRel
             string barcode = data ? mTemplates[mRowIndex].mBarcode : "012345";
             // Module width 2 is passed to both GetWidth and Generate, so the measured and drawn
             // widths agree.
-            int w = (int)Barcode.GetWidth(barcode, 2);
+            int w = Barcode.GetWidth(barcode, 2);
             // Vertical margin above and below the bars. With mHeight 80 and mBarcodeHeight 40, h =
             // 20, and the bars start at y+22 and are 37 high.
             int h = (mHeight - mBarcodeHeight) / 2;
@@ -557,7 +557,7 @@ namespace PelviRel
             g.DrawString(data ? mTemplates[mRowIndex].mTemplates[mRowOrderIndex].mName : "Podgrupa", mFontSubgroup, mFontSubgroupBrush, new RectangleF(x + 6, y + 1, mNameWidth - 5, mSubgroupHeight), mFontSubgroupFormat);
             // data
             string barcode = data ? mTemplates[mRowIndex].mTemplates[mRowOrderIndex].mBarcode : "ABCDEFGH";
-            int w = (int)Barcode.GetWidth(barcode, 2);
+            int w = Barcode.GetWidth(barcode, 2);
             int h = (mSubgroupHeight - mBarcodeSubgroupHeight) / 2;
             Barcode.Generate(barcode, g, x + mNameWidth + mDataWidth - w - 30, y + h + 2, mSubgroupHeight - h * 2 - 3, 2);
 

@@ -92,8 +92,7 @@ namespace PelviRel {
 
         private void AddRow(User user) {
             DataViewRow row = new DataViewRow(user);
-            Color color = Color.White;
-            row.Add(user.FullName, color);
+            row.Add(user.FullName, Color.White);
             row.Add(user.mGroup.mName);
             row.Add(Helper.ToBool(user.mEditEmployees));
             row.Add(Helper.ToBool(user.mEditCards));

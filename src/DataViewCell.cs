@@ -94,7 +94,7 @@ namespace PelviRel
             // Summary cells fill the full row height and use the header format rather than the
             // data format.
             g.FillRectangle(mBrushSummary, x + mColumn.mBegin, y, mColumn.mSize, v.mRowSize);
-            g.DrawString(mText, v.mFont, v.mBrushFont, new RectangleF(x + mColumn.mBegin, y, v.mColFreeze == mColumn.mIndex ? mColumn.mSize - 1 : mColumn.mSize - 1, v.mRowSize), mColumn.mFormat);
+            g.DrawString(mText, v.mFont, v.mBrushFont, new RectangleF(x + mColumn.mBegin, y, mColumn.mSize - 1, v.mRowSize), mColumn.mFormat);
 
             g.DrawLine(v.mColFreeze == mColumn.mIndex ? v.mPenDark : v.mPen, x + mColumn.mEnd - 1, y, x + mColumn.mEnd - 1, y + v.mRowSize - 1);
             // Dark lines above and below frame the summary row; the top one sits at y - 1, over

@@ -11,7 +11,7 @@ namespace PelviRel
 
         public PrintPreviewDialogEx()
         {
-            Type type = (typeof(PrintPreviewDialog));
+            Type type = typeof(PrintPreviewDialog);
 
             FieldInfo toolstrip_Field = type.GetField("toolStrip1", BindingFlags.Instance | BindingFlags.NonPublic);
             FieldInfo printbutton_Field = type.GetField("printToolStripButton", BindingFlags.Instance | BindingFlags.NonPublic);
