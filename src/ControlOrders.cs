@@ -527,8 +527,8 @@ namespace PelviRel
 			if (periodFrom <= nightFrom && periodTo >= nightTo)
 				return nightTo - nightFrom;
 
-			// This case is reached only when the period ends before nightTo, because the covering case
-			// above has already failed.
+			// This case is reached only when the period ends before nightTo, because the covering
+			// case above has already failed.
 			if (periodFrom <= nightFrom && periodTo >= nightFrom )
 				return periodTo - nightFrom;
 
