@@ -173,6 +173,8 @@ namespace PelviRel
             int added = 0;
             int updated = 0;
 
+            // With no file chosen there is nothing to import yet.
+            if (openFileDialog.FileName == "") return;
             // Every line is one entry, including the first line that was used as the sample.
             StreamReader file = new StreamReader(File.OpenRead(openFileDialog.FileName), Encoding.Default);
             while (file.Peek() >= 0)

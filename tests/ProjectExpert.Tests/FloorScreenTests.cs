@@ -125,6 +125,8 @@ namespace PelviRel.Tests
             File.WriteAllText(path, "Cięcie;C1;111\nSpawanie;C2;222\n", Encoding.Default);
             App.Answer(form => form.Modal, form =>
             {
+                // Ok before a file is chosen does nothing yet.
+                Ok(form);
                 App.Field<OpenFileDialog>(form, "openFileDialog").FileName = path;
                 App.Field<ComboBox>(form, "comboBoxSeparator").SelectedIndex = 2;
                 App.AnswerMessage(DialogResult.OK, () => Ok(form));
